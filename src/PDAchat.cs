@@ -121,6 +121,12 @@ public class PDAchat : MonoBehaviour
             scroller.content = serverstuff;
         }
         chattext.text = chatstring;
+        // one article button per personal article title; each takes the counter as its number
+        if (numberofdatabuttons < Info.personaltitles.Count)
+        {
+            Instantiate(databankbuttons, content.transform);
+            numberofdatabuttons++;
+        }
     }
 
 

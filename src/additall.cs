@@ -130,6 +130,7 @@ public class additall : MonoBehaviour {
     }
     public void addconnect()
     {
+        sliders.pagenames.Add("Connect");
         Info.windowsopen++;
         var mainhud = GameObject.FindWithTag("mainhud").GetComponent<sliders>();
         mainhud.listofpages.Add(Instantiate(connect1));
@@ -138,5 +139,8 @@ public class additall : MonoBehaviour {
         // With no zero check here, the division relies on the count being positive after the
         // increment.
         scrolltop.value = precurrent / Info.windowsopen;
+        notificationsystem.GetComponent<Text>().text = "Connect added.";
+        sliders.pageshowers.Add(Instantiate(pageshower, parent.transform));
+        sliders.pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
     }
 }

@@ -208,9 +208,9 @@ public class bootupscript : MonoBehaviour
     }
     public void back()
     {
-        // Removes two characters from the rendered count. With fewer than two characters the
-        // length becomes negative and Substring throws.
-        codetext.text = codetext.text.Substring(0, codetext.cachedTextGenerator.characterCount - 2);
+        // Removes the last character of the rendered count. With no characters the length
+        // becomes negative and Substring throws.
+        codetext.text = codetext.text.Substring(0, codetext.cachedTextGenerator.characterCount - 1);
     }
 
     public void goahead2()

@@ -131,9 +131,8 @@ public class inventorycode : MonoBehaviour
         // already happened this session.
         if (Info.hasloadedupbefore == 1 && Info.hasloadedup == false)
         {
-            // Reads with suffix thisinventorynumber. Saves in Update, addtoggle and deletecheckbox
-            // use thisinventorynumber + 1, so inventory 0 reads keys ending "0" and writes keys
-            // ending "1".
+            // Reads with suffix thisinventorynumber, the suffix that Update, addtoggle and
+            // deletecheckbox save under.
             togglesininventory = PlayerPrefs.GetInt("inventorytogglenumber" + thisinventorynumber.ToString());
             // Recreates the saved number of toggles over time instead of in a single frame.
             StartCoroutine(addtoggles());
@@ -299,8 +298,8 @@ public class inventorycode : MonoBehaviour
 
         }
 
-        // Every frame writes all 32 slots and the toggle count. For inventory 0, k is 1.
-        float k = thisinventorynumber + 1;
+        // Every frame writes all 32 slots and the toggle count. For inventory 0, k is 0.
+        float k = thisinventorynumber;
 
         PlayerPrefs.SetInt("inventorytogglenumber" + k.ToString(), togglesininventory);
         PlayerPrefs.SetString("slot1text" + k.ToString(), slot1.text);
@@ -524,7 +523,7 @@ public class inventorycode : MonoBehaviour
         horizontaltoggles.Add(Instantiate(generictoggle, contentimage.transform).GetComponent<RectTransform>());
         togglesininventory += 1;
         togglesininventory2 = togglesininventory2 + 27;
-        float k = thisinventorynumber + 1;
+        float k = thisinventorynumber;
 
         PlayerPrefs.SetInt("inventorytogglenumber" + k.ToString(), togglesininventory);
         notifications.GetComponentInParent<Text>().text = "Added checkbox";
@@ -558,7 +557,7 @@ public class inventorycode : MonoBehaviour
         togglesininventory -= 1;
         toggletextnumber = -10;
 
-        float k = thisinventorynumber + 1;
+        float k = thisinventorynumber;
 
         PlayerPrefs.SetInt("inventorytogglenumber" + k.ToString(), togglesininventory);
     }

@@ -68,7 +68,7 @@ public class photoprefab : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        photoname.text = PlayerPrefs.GetString("phototext" + (thisnumber)); // get the text from this prefab
+        PlayerPrefs.SetString("phototext" + (thisnumber), photoname.text); // save the text of this prefab under its current number
         // Rewrites the file about every 5 seconds. Because thisnumber follows the list index, the
         // file under the photo's current index holds its pixels after earlier photos are removed.
         if (timetosave >= 5f)           // if ttime to save is great 5 seconds

@@ -325,7 +325,7 @@ public class pings : MonoBehaviour
         // make radius = feet
         else if (measurement.value == 3)
         {
-            r = 6967840; // feet
+            r = 20902231; // feet
         }
 
         // do stuff to find distance lol

@@ -29,6 +29,7 @@ public class sliders : MonoBehaviour
     public GameObject databank;
     public GameObject pings;
     public GameObject photos;
+    public GameObject connect;
     public Canvas mainhud;
     public Canvas addhud;
     public Canvas bootupcanvas;
@@ -113,13 +114,20 @@ public class sliders : MonoBehaviour
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
                     pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
                 }
+                else if (PlayerPrefs.GetString(world) == "PDAconnec")
+                {
+                    listofpages.Add(Instantiate(connect));
+                    pageshowers.Add(Instantiate(pages, pagescroller.transform));
+                    pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
+                }
 
             }
         }
         else
         {
-            // The first-run path only adds tabs and default names; the page objects are the ones
-            // already in listofpages.
+            // The first-run path adds tabs and default names; the page objects are the ones
+            // already in listofpages, and the first one is the default inventory.
+            inventorys.Add(listofpages[0]);
             pageshowers.Add(Instantiate(pages, pagescroller.transform));
             pageshowers.Add(Instantiate(pages, pagescroller.transform));
             pageshowers.Add(Instantiate(pages, pagescroller.transform));
@@ -397,7 +405,8 @@ public class sliders : MonoBehaviour
 
     /// <summary>
     /// Removes the current page and its tabs. windowsopen goes down first, but the removals use
-    /// currentwindow, which was computed before the call.
+    /// currentwindow, which was computed before the call. The name field then waits, as after a
+    /// page change, for the name of the page that is now current.
     /// </summary>
     public void deletepages()
     {
@@ -439,6 +448,7 @@ public class sliders : MonoBehaviour
         Info.hasdata = false;
         Info.hasphoto = false;
         Info.hasconnect = false;
+        pagechange();
 
 
         
@@ -532,12 +542,11 @@ public class sliders : MonoBehaviour
     public void factoryreset()
     {
 
-        notificationsystem.text = "PDA reset to factory default";
-
-        // The reset runs only when the typed digits match Info.code. The notification text is set
-        // even when they do not, and the field is always cleared.
+        // The reset runs only when the typed digits match Info.code. The field is always
+        // cleared.
         if (codetext.text == Info.code)
         {
+            notificationsystem.text = "PDA reset to factory default";
             Info.hasloadedup = false;
             
             bootupcanvas.enabled = true;
