@@ -133,23 +133,23 @@ public class host
         return held is T t ? t : (held as GameObject ?? ((Component)held).gameObject).GetComponent<T>();
     }
 
-    static void set(object control, string value)
+    static void set(object held, string value)
     {
-        if (control is Toggle toggle)
+        if (control<Toggle>(held) != null)
         {
-            toggle.isOn = value == "on" || value == "true";
+            control<Toggle>(held).isOn = value == "on" || value == "true";
         }
-        else if (control is Dropdown dropdown)
+        else if (control<Dropdown>(held) != null)
         {
-            dropdown.value = int.Parse(value);
+            control<Dropdown>(held).value = int.Parse(value);
         }
-        else if (control is Slider slider)
+        else if (control<Slider>(held) != null)
         {
-            slider.value = float.Parse(value, CultureInfo.InvariantCulture);
+            control<Slider>(held).value = float.Parse(value, CultureInfo.InvariantCulture);
         }
         else
         {
-            ((Scrollbar)control).value = float.Parse(value, CultureInfo.InvariantCulture);
+            control<Scrollbar>(held).value = float.Parse(value, CultureInfo.InvariantCulture);
         }
     }
 
@@ -186,7 +186,8 @@ public class host
                 Canvas canvas = g.GetComponent<Canvas>();
                 Text text = g.GetComponentInChildren<Text>();
                 LineRenderer line = g.GetComponent<LineRenderer>();
-                return g.name + (canvas == null ? "" : " (" + readable(canvas) + ")") + (text == null ? "" : " \"" + text.text + "\"") + " at " + g.transform.position + (line == null ? "" : ", a line through " + readable(line.positions));
+                Toggle tick = g.GetComponent<Toggle>();
+                return g.name + (canvas == null ? "" : " (" + readable(canvas) + ")") + (tick == null ? "" : " " + readable(tick)) + (text == null ? "" : " \"" + text.text + "\"") + " at " + g.transform.position + (line == null ? "" : ", a line through " + readable(line.positions));
             case Component c:
                 return readable(c.gameObject);
             case string s:
