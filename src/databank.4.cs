@@ -47,8 +47,10 @@ public partial class databank : MonoBehaviour
         Info.personal.Add("New Description");
         Info.personaltitles.Add("New Article");
         // Setting the value to the old option count points it one past the last existing option,
-        // which is where the new article will appear once the dropdown options include it.
+        // which is where the new article will appear once the dropdown options include it. The
+        // new article is shown even when the value stays the same, as for the first article.
         level2.value = level2.options.Count;
+        switchto();
     }
 
     public void switchto()
@@ -88,7 +90,8 @@ public partial class databank : MonoBehaviour
 
     /// <summary>
     /// Removes the entry at the same index from both lists so that titles and descriptions stay
-    /// paired. Afterwards index 0 is read, so at least one article must remain.
+    /// paired. Afterwards index 0 is read, so at least one article must remain; the edit field
+    /// takes it too, so the deleted article's text is not written over it.
     /// </summary>
     public void deletearticlefunction()
     {
@@ -97,5 +100,6 @@ public partial class databank : MonoBehaviour
         level2.value = 0;
         descriptiontext.text = Info.personal[0];
         titletext.text = Info.personaltitles[0];
+        switchto();
     }
 }
