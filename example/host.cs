@@ -171,6 +171,8 @@ public class host
                 return c.enabled ? "enabled" : "disabled";
             case CanvasGroup g:
                 return "alpha " + g.alpha.ToString(CultureInfo.InvariantCulture);
+            case RawImage r:
+                return r.texture == null ? "no picture" : "a " + r.texture.width + "x" + r.texture.height + " picture";
             case Button b:
                 return b.interactable ? "on" : "off";
             case Image i:
