@@ -1,39 +1,82 @@
 using System.Diagnostics;
-using System.IO;
+using System.Text;
+using System.Threading;
 using Xunit;
 
 public class connecttests
 {
-    // A PDA in a process of its own, with its own loopback address, taking a whole script.
-    static Process start(string address, string[] script)
+    // A PDA in a process of its own, with its own loopback address, driven line by line.
+    class device
     {
-        var info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true };
-        foreach (string arg in new[] { typeof(host).Assembly.Location, "--data", pda.folder(), "--address", address, "--peers", "3" })
+        Process process;
+        StringBuilder seen = new StringBuilder();
+
+        public device(string address)
         {
-            info.ArgumentList.Add(arg);
+            var info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true };
+            foreach (string arg in new[] { typeof(host).Assembly.Location, "--data", pda.folder(), "--address", address, "--peers", "3" })
+            {
+                info.ArgumentList.Add(arg);
+            }
+            process = Process.Start(info);
+            process.OutputDataReceived += (sender, line) => { lock (seen) { seen.AppendLine(line.Data); } };
+            process.BeginOutputReadLine();
+            say("wait 9", "set bootupscript.hasagreed_horizontal on", "tap bootupscript.goahead", "tap bootupscript.key1", "tap bootupscript.goahead2", "tap additall.addconnect");
         }
-        Process device = Process.Start(info);
-        string[] boot = { "wait 9", "set bootupscript.hasagreed_horizontal on", "tap bootupscript.goahead", "tap bootupscript.key1", "tap bootupscript.goahead2", "tap additall.addconnect" };
-        device.StandardInput.Write(string.Join("\n", boot) + "\n" + string.Join("\n", script) + "\n");
-        device.StandardInput.Close();
-        return device;
+
+        public void say(params string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                process.StandardInput.WriteLine(command);
+            }
+        }
+
+        // Asks again until the answer holds the text, for half a minute at most; returns the answer.
+        public string until(string ask, string text)
+        {
+            var clock = Stopwatch.StartNew();
+            string answer = "";
+            while (!answer.Contains(text) && clock.Elapsed.TotalSeconds < 30)
+            {
+                int mark;
+                lock (seen) { mark = seen.Length; }
+                say(ask);
+                Thread.Sleep(500);
+                lock (seen) { answer = seen.ToString(mark, seen.Length - mark); }
+            }
+            return answer;
+        }
+
+        public void quit()
+        {
+            say("quit");
+            process.WaitForExit();
+        }
     }
 
     [Fact]
     public void a_client_joins_a_server_found_on_the_network_and_they_chat()
     {
-        Process a = start("127.0.0.2", new[] { "tap PDAconnect.createserver", "type PDAconnect.servernameinput Alpha", "type PDAchat.usernameinput Ann", "tap PDAconnect.initalizeserver",
-            "wait 5", "type PDAchat.messageinput Welcome aboard", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage",
-            "wait 6", "show PDAchat.chattext", "type PDAchat.messageinput Copy that", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage", "wait 3", "tap PDAconnect.endserver", "wait 1", "show PDAchat.isaserver" });
-        Process b = start("127.0.0.3", new[] { "wait 3", "show serverbutton#1.thistext", "tap serverbutton#1.onpress", "wait 2", "show PDAchat.chattext",
-            "wait 3", "type PDAchat.usernameinput Bob", "type PDAchat.messageinput hello", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage", "wait 6", "show PDAchat.chattext" });
-        string server = a.StandardOutput.ReadToEnd();
-        string client = b.StandardOutput.ReadToEnd();
-        Assert.Contains("serverbutton#1.thistext: Alpha", client);
-        Assert.Contains("PDAchat.chattext:   Server initalized.  Name: Alpha.\nPassword required: False.\n\n", client);
-        Assert.Contains("Ann:\nWelcome aboard\nBob: \nhello\n", server);
-        Assert.Contains("Ann:\nWelcome aboard\nBob: \nhello\nAnn:\nCopy that\n", client);
-        Assert.Contains("PDAchat.isaserver: False", server);
+        var a = new device("127.0.0.2");
+        var b = new device("127.0.0.3");
+        a.until("show sliders.mainhud", "enabled");
+        a.say("tap PDAconnect.createserver", "type PDAconnect.servernameinput Alpha", "type PDAchat.usernameinput Ann", "tap PDAconnect.initalizeserver");
+        Assert.Contains("serverbutton#1.thistext: Alpha", b.until("show serverbutton#1.thistext", "Alpha"));
+        b.say("tap serverbutton#1.onpress");
+        Assert.Contains("PDAchat.chattext:   Server initalized.  Name: Alpha.\nPassword required: False.\n", b.until("show PDAchat.chattext", "Server initalized"));
+        // after its own message the server listens
+        a.say("type PDAchat.messageinput Welcome aboard", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage", "wait 1");
+        a.until("show PDAchat.isaserver", "True");
+        b.say("type PDAchat.usernameinput Bob", "type PDAchat.messageinput hello", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage", "wait 1");
+        Assert.Contains("Ann:\nWelcome aboard\nBob: \nhello\n", a.until("show PDAchat.chattext", "hello"));
+        b.until("show PDAchat.isaserver", "False");
+        a.say("type PDAchat.messageinput Copy that", "tap PDAchat.sendmessage", "tap PDAconnect.sendmessage");
+        Assert.Contains("Ann:\nWelcome aboard\nBob: \nhello\nAnn:\nCopy that\n", b.until("show PDAchat.chattext", "Copy that"));
+        a.say("tap PDAconnect.endserver");
+        Assert.Contains("PDAchat.isaserver: False", a.until("show PDAchat.isaserver", "False"));
+        a.quit();
+        b.quit();
     }
 
     [Fact]
