@@ -155,11 +155,6 @@ namespace UnityEngine
             get { return gameObject.transform; }
         }
 
-        public string tag
-        {
-            get { return gameObject.tag; }
-        }
-
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
@@ -184,7 +179,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
-        internal List<IEnumerator> routines = new List<IEnumerator>();
 
         // Runs the routine up to its first yield at once, as the engine does.
         public IEnumerator StartCoroutine(IEnumerator routine)
@@ -226,11 +220,6 @@ namespace UnityEngine
         public int childCount
         {
             get { return children.Count; }
-        }
-
-        public Transform GetChild(int index)
-        {
-            return children[index];
         }
 
         public Transform Find(string name)
@@ -318,7 +307,7 @@ namespace UnityEngine
                     bool engine = t.Assembly == typeof(Object).Assembly;
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (f.Name == "gameObject" || f.Name == "parentfield" || f.Name == "children" || f.Name == "routines" || f.Name == "started")
+                        if (f.Name == "gameObject" || f.Name == "parentfield" || f.Name == "children" || f.Name == "started")
                         {
                             continue;
                         }
