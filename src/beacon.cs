@@ -57,6 +57,8 @@ public class beacon : MonoBehaviour
                 // request.
                 Info.beaconnumber = -10; // beacon number is negative again
                 Destroy(gameObject); // destroy the beacon
+                // its place in the lists is gone, so nothing more is saved for it
+                return;
             }
             // The selected beacon mirrors the name input as the user types.
             if (Info.beaconnumber == thisint && thisinput != null) // if there is an input that is not null

@@ -13,6 +13,7 @@ public class maptests
         Assert.Contains("Beacon Beacon at: 51.5, -0.12.\nBeacon Beacon at: 48.85, 2.35.\nCurrent position: 48.85, 2.35", shown);
         shown = first.run("tap beacon#0.onclicked", "type pings.input_horizontal Base", "wait 0.5", "tap beacon#1.onclicked", "tap pings.deletebeacon", "wait 0.5", "show pings.beacontext");
         Assert.Contains("pings.beacontext: Beacon Base at: 51.5, -0.12.\nCurrent position: 48.85, 2.35", shown);
+        Assert.DoesNotContain("Exception", shown);
         first.quit();
         var again = new pda(data);
         again.boot(false);
