@@ -38,13 +38,11 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             time += deltaTime;
-            var starting = new List<MonoBehaviour>();
             for (int i = 0; i < components.Count; i++)
             {
                 if (components[i] is MonoBehaviour m && !m.started && runs(m))
                 {
                     m.started = true;
-                    starting.Add(m);
                     call(m, "Start");
                 }
             }
@@ -78,7 +76,7 @@ namespace UnityEngine
             }
             doomed.Clear();
             objects.RemoveAll(g => g.destroyed);
-            components.RemoveAll(c => !c.gameObject.live && !c.gameObject.prefab && gone(c.gameObject));
+            components.RemoveAll(c => gone(c.gameObject));
         }
 
         static bool gone(GameObject g)
