@@ -54,7 +54,6 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        public UnityEvent onClick = new UnityEvent();
     }
 
     public class InputField : Selectable
