@@ -19,6 +19,15 @@ public class photoprefab : MonoBehaviour
     // time between save of picture
     System.DateTime currenttime = System.DateTime.Now;
     // time now
+    bool restoring;
+    // made while photoscript restores the saved photos
+
+    // Awake runs when the photo is created, before photoscript.Start has set hassetupphotos back to true
+    void Awake()
+    {
+        restoring = Info.hassetupphotos == false;
+    }
+
     // Use this for initialization
     void Start()
     {
@@ -34,7 +43,7 @@ public class photoprefab : MonoBehaviour
         // loading up number ++
         Info.photodisplayerlength += 163;
         // photo displayer length ( to scroll around)
-        if (Info.hasloadedup == true) // if we have loaded up the game before
+        if (restoring == false) // if this photo was taken by takepicture
         {
             // create a new texture and set its colour pixels to those of the webcam feed
             texture1 = new Texture2D(Info.webcamTexture.width, Info.webcamTexture.height);
@@ -51,7 +60,7 @@ public class photoprefab : MonoBehaviour
         }
         else
         {
-            // Startup restore: the caption comes from PlayerPrefs and the pixels from the file
+            // Restore: the caption comes from PlayerPrefs and the pixels from the file
             // saved under this number. File.ReadAllBytes throws if that file does not exist.
             photoname.text = PlayerPrefs.GetString("phototext" + (thisnumber)); // photoname.text - gets the text from this prefab
             // create a new texture the size of the webcam feed

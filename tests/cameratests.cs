@@ -46,6 +46,10 @@ public class cameratests
         Assert.Equal(new Color(0, 0, 1, 1), saved(data, 1)[9]);
         shown = first.run("tap photoprefab#0.onpress", "tap photoscript.deletepicture", "wait 6", "show photoscript.photolist");
         Assert.Contains("photoscript.photolist: [photo(Clone) \"" + caption + "\" at", shown);
+        // the camera page deleted and added again restores the photo, and takes no picture over it
+        shown = first.run("set sliders.scrolltop_horizontal 1", "tap sliders.deletepages", "camera " + red, "tap sliders.plus", "tap additall.addphotos", "wait 1", "show photoprefab.photoname", "show photoprefab.thisprefab");
+        Assert.Contains("photoprefab.photoname: " + caption + "\n", shown);
+        Assert.Contains("photoprefab.thisprefab: a 5x2 picture", shown);
         Assert.Equal(10, saved(data, 0).Length);
         first.quit();
         var again = new pda(data);
