@@ -67,10 +67,19 @@ public class host
                     WebCamTexture.show(words[1]);
                     break;
                 case "tap":
-                    tap(words[1]);
+                    if (tap(words[1]) == false)
+                    {
+                        output.WriteLine("cannot tap " + words[1] + ": the button is off");
+                    }
                     break;
                 case "type":
-                    control<InputField>(member(words[1], out _)).text = words.Length > 2 ? words[2] : "";
+                    InputField field = control<InputField>(member(words[1], out _));
+                    if (field.interactable == false)
+                    {
+                        output.WriteLine("cannot type " + words[1] + ": the field is off");
+                        break;
+                    }
+                    field.text = words.Length > 2 ? words[2] : "";
                     break;
                 case "set":
                     set(member(words[1], out _), words[2]);
@@ -117,14 +126,22 @@ public class host
         return field.GetValue(owner);
     }
 
-    static void tap(string path)
+    // A tap goes through the buttons wired to the method, as on the device: false where all of them
+    // are off. A method that no button is wired to is called as it is.
+    static bool tap(string path)
     {
         object owner = target(path, out string name);
         if (owner.GetType().GetMethod(name) == null)
         {
             throw new MissingMemberException(path);
         }
+        var wired = PlayerLoop.all<Button>().FindAll(b => b.onClick.calls.Contains(((Component)owner, name)));
+        if (wired.Count > 0 && wired.TrueForAll(b => b.interactable == false))
+        {
+            return false;
+        }
         PlayerLoop.call(owner, name);
+        return true;
     }
 
     // The control itself, or the one on the object that a script holds.

@@ -118,6 +118,9 @@ public static class pdascene
         adder.databank1 = add<Button>("databank", addobject.transform);
         adder.photobutton = add<Button>("camera", addobject.transform);
         adder.connect = add<Button>("connect", addobject.transform);
+        adder.pings1.onClick.AddListener(adder, "addpings");
+        adder.databank1.onClick.AddListener(adder, "adddatabank");
+        adder.photobutton.onClick.AddListener(adder, "addphotos");
 
         // prefabs
         GameObject tab = prefab("tab");
@@ -270,6 +273,9 @@ public static class pdascene
         db.edit = add<Button>("edit", h);
         db.edit_vertical = add<Button>("edit", v);
         db.enterarticletext = db.article_horizontal = add<InputField>("article", h);
+        db.deletearticle.onClick.AddListener(db, "deletearticlefunction");
+        db.editarticlename.onClick.AddListener(db, "unswitch");
+        db.edit.onClick.AddListener(db, "doswitch");
         db.article_vertical = add<InputField>("article", v);
         // the category names of the blocks of titles that each choice opens
         db.level2list = new List<string> { "Data", "Lifeforms", "Equipment", "User guide" };

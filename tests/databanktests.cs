@@ -41,7 +41,11 @@ public class databanktests
         shown = first.run("set databank.level2_horizontal 0", "show databank.titletext", "show databank.descriptiontext", "show databank.level2");
         Assert.Contains("databank.titletext: Wreck\ndatabank.descriptiontext: Found a wreck at 300m.\n", shown);
         Assert.Contains("databank.level2: 0 (Wreck) of [Wreck, Lava zone]", shown);
-        shown = first.run("tap databank.deletearticlefunction", "wait 0.2", "show Info.personaltitles", "show Info.personal");
+        // browsing the built-in entries, the delete button and the text field are off
+        shown = first.run("set databank.level1_horizontal 0", "wait 0.2", "tap databank.deletearticlefunction", "type databank.article_horizontal Gone", "wait 0.2", "show Info.personaltitles", "show Info.personal");
+        Assert.Contains("cannot tap databank.deletearticlefunction: the button is off\ncannot type databank.article_horizontal: the field is off\n", shown);
+        Assert.Contains("Info.personaltitles: [Wreck; Lava zone]\nInfo.personal: [Found a wreck at 300m.; Hot.]", shown);
+        shown = first.run("set databank.level1_horizontal 1", "wait 0.2", "tap databank.deletearticlefunction", "wait 0.2", "show Info.personaltitles", "show Info.personal");
         Assert.Contains("Info.personaltitles: [Lava zone]\nInfo.personal: [Hot.]", shown);
         first.quit();
         pda again = ondatabank(data, false);

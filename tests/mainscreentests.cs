@@ -40,19 +40,22 @@ public class mainscreentests
         pda device = booted();
         Assert.Contains("sliders.addhud: enabled", device.run("tap sliders.plus", "wait 0.2", "show sliders.addhud"));
         Assert.Contains("sliders.addhud: disabled", device.run("tap sliders.plus", "wait 0.2", "show sliders.addhud"));
-        Assert.Contains("additall.pings1: off", device.run("show additall.pings1"));
+        // a kind of page that is there already can't be added: its button is off and takes no tap
+        string shown = device.run("show additall.pings1", "tap additall.addpings", "wait 1", "show sliders.pagenames");
+        Assert.Contains("additall.pings1: off\ncannot tap additall.addpings: the button is off\nsliders.pagenames: [inventory; map; databank; camera]", shown);
         Assert.Contains("notification: Map deleted.", device.run("swipe left", "wait 1", "tap sliders.deletepages", "wait 1"));
         Assert.Contains("additall.pings1: on", device.run("show additall.pings1"));
-        string shown = device.run("tap additall.addinventory", "tap additall.addpings", "tap additall.adddatabank", "tap additall.addphotos", "tap additall.addconnect", "wait 1",
+        device.run("tap sliders.deletepages", "wait 1", "swipe left", "wait 1", "tap sliders.deletepages", "wait 1");
+        shown = device.run("tap additall.addinventory", "tap additall.addpings", "tap additall.adddatabank", "tap additall.addphotos", "tap additall.addconnect", "wait 1",
             "show sliders.pagenames", "show sliders.pageshowersv", "show Info.windowsopen", "show additall.pings1");
         Assert.Contains("notification: Inventory added.", shown);
         Assert.Contains("notification: Map added.  All beacons still exist", shown);
         Assert.Contains("notification: Databank added.  All articles still exist", shown);
         Assert.Contains("notification: Camera added.  All Photos still exist", shown);
         Assert.Contains("notification: Connect added.", shown);
-        Assert.Contains("[inventory; databank; camera; inventory; Map; Databank; Camera; Connect]", shown);
+        Assert.Contains("[inventory; inventory; Map; Databank; Camera; Connect]", shown);
         Assert.Contains("[tab_vertical(Clone) \"Connect\"", shown);
-        Assert.Contains("Info.windowsopen: 7", shown);
+        Assert.Contains("Info.windowsopen: 5", shown);
         Assert.Contains("additall.pings1: off", shown);
         Assert.DoesNotContain("Exception", shown);
     }

@@ -365,7 +365,7 @@ namespace UnityEngine
     // A button's or a control's listeners: each is a public method of a component, called by name.
     public class UnityEvent
     {
-        internal List<(Object, string)> calls = new List<(Object, string)>();
+        public List<(Object, string)> calls = new List<(Object, string)>();
 
         public void AddListener(Object target, string method)
         {

@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine's UI: the controls' state as the scripts in src/ read and set
-// it, and the listeners that a change of value runs.
+// it, and the listeners that a change of value or a tap runs.
 using System.Collections.Generic;
 
 namespace UnityEngine.UI
@@ -54,6 +54,8 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
+        // the methods that a tap on the button calls
+        public UnityEvent onClick = new UnityEvent();
     }
 
     public class InputField : Selectable
