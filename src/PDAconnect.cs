@@ -51,6 +51,7 @@ public class PDAconnect : NetworkDiscovery
         // the server name is text equal to that of the input field
         password = passwordinput.GetComponent<InputField>().text; 
         // so is the password
+        requirespassword = false;
         if (password != string.Empty)
         {
             requirespassword = true; 
@@ -121,9 +122,10 @@ public class PDAconnect : NetworkDiscovery
             // reset the network transport
             NetworkTransport.Shutdown();
             NetworkTransport.Init();
-            Initialize();
             // as a client (e.g a PDA), broadcast the message with the server's frequency
             broadcastData = PDAchat.serverfrequency + PDAchat.sendoverstring;
+            // Initialize takes up the payload, so it comes after broadcastData is set.
+            Initialize();
             // A client sends by briefly broadcasting itself. Its payload is the server's frequency
             // followed by the message, which the server matches against thisfrequency.
             StartAsServer();
@@ -143,19 +145,21 @@ public class PDAconnect : NetworkDiscovery
             }
             // get the length of broadcasted name
             int serverNumber;
-            // If parsing fails, serverNumber stays 0, which passes the check below and gives an
-            // empty substring.
+            int serverFrequency;
+            // If parsing fails, serverNumber stays 0, which the check below turns away.
             int.TryParse(data.Substring(0, 2), out serverNumber);
-            // Keeps Substring(0, serverNumber) inside the received data.
-            if (serverNumber < 0 || serverNumber > data.Length)
+            // Keeps Substring(0, serverNumber) inside the received data, and only a server's
+            // broadcast: its four-digit frequency and a space follow the prefix, while a client's
+            // message starts with the frequency itself.
+            if (serverNumber < 7 || serverNumber > data.Length || !int.TryParse(data.Substring(2, 4), out serverFrequency) || data[6] != ' ')
             {
                 return;
             }
             // we have loaded up the game i.e the PDA
             if (Info.hasloadedup == true)
             {
-                // create boolean called r
-                bool r = false;
+                // create boolean called r, true if we sent it ourselves
+                bool r = Network.player.ipAddress == fromAddress;
                 // for all the things in the serverlist
                 for (int i = 0; i < PDAchat.serverlist.Count; i++)
                 {

@@ -50,6 +50,11 @@ public class beacon : MonoBehaviour
                 Info.beaconsfordeletion.RemoveAt(thisint);
                 Info.Beaconnamelist.RemoveAt(thisint);
                 Info.GPSlist.RemoveAt(thisint);
+                // the beacons after it move down one place now, before they save this frame
+                for (int i = thisint; i < Info.beaconsfordeletion.Count; i++)
+                {
+                    Info.beaconsfordeletion[i].GetComponent<ObjectPosition>().beaconnumber = i;
+                }
                 // we are not destroying the beacon
                 Info.isdestroyingbeacon = false;
                 Info.beacons -= 1; // decrement beacon count

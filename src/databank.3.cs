@@ -1282,23 +1282,28 @@ public partial class databank : MonoBehaviour {
                         if (level4.value == 0)
                         {
                             titletext.text = subnauticafloratitles_812[0];
-                            // Titles here come from the flora block starting at 8, but bodies
-                            // start at 9. Title 0 is paired with body 9.
-                            descriptiontext.text = subnauticaflora[9];
+                            // Titles here come from the flora block starting at 8, and so do the
+                            // bodies. Title 0 is paired with body 8.
+                            descriptiontext.text = subnauticaflora[8];
                         }
                         else if (level4.value == 1)
                         {
                             titletext.text = subnauticafloratitles_812[1];
-                            descriptiontext.text = subnauticaflora[10];
+                            descriptiontext.text = subnauticaflora[9];
                         }
                         else if (level4.value == 2)
                         {
                             titletext.text = subnauticafloratitles_812[2];
-                            descriptiontext.text = subnauticaflora[11];
+                            descriptiontext.text = subnauticaflora[10];
                         }
                         else if (level4.value == 3)
                         {
                             titletext.text = subnauticafloratitles_812[3];
+                            descriptiontext.text = subnauticaflora[11];
+                        }
+                        else if (level4.value == 4)
+                        {
+                            titletext.text = subnauticafloratitles_812[4];
                             descriptiontext.text = subnauticaflora[12];
                         }
                     }
@@ -1731,9 +1736,9 @@ public partial class databank : MonoBehaviour {
                 // Personal mode. Before anything else, the shown title and body are written back
                 // into the selected slot. This means text typed on an earlier frame is saved into
                 // the lists, and from there into PlayerPrefs on the next frame. level2 value is
-                // used as the index, so it must stay below the list size. The Count > 0 check only
-                // covers the case where the list is empty.
-                if (Info.personal.Count > 0)
+                // used as the index, so nothing is written back while it is not below the list
+                // size, as when it still holds a choice from the built-in lists.
+                if (level2.value < Info.personal.Count)
                 {
                     Info.personaltitles[level2.value] = titletext.text;
                     Info.personal[level2.value] = descriptiontext.text;

@@ -46,10 +46,11 @@ public partial class databank : MonoBehaviour
     {
         Info.personal.Add("New Description");
         Info.personaltitles.Add("New Article");
-        // Setting the value to the old option count points it one past the last existing option,
-        // which is where the new article will appear once the dropdown options include it. The
-        // new article is shown even when the value stays the same, as for the first article.
-        level2.value = level2.options.Count;
+        // The dropdown keeps its value within its options, so the new title is added to them
+        // before the value points at it, the last option. The new article is shown even when the
+        // value stays the same, as for the first article.
+        level2.AddOptions(new List<string> { "New Article" });
+        level2.value = level2.options.Count - 1;
         switchto();
     }
 
@@ -90,16 +91,19 @@ public partial class databank : MonoBehaviour
 
     /// <summary>
     /// Removes the entry at the same index from both lists so that titles and descriptions stay
-    /// paired. Afterwards index 0 is read, so at least one article must remain; the edit field
-    /// takes it too, so the deleted article's text is not written over it.
+    /// paired. Afterwards the first article left is shown, if any; the edit field takes it too,
+    /// so the deleted article's text is not written over it.
     /// </summary>
     public void deletearticlefunction()
     {
         Info.personaltitles.RemoveAt(level2.value);
         Info.personal.RemoveAt(level2.value);
         level2.value = 0;
-        descriptiontext.text = Info.personal[0];
-        titletext.text = Info.personaltitles[0];
-        switchto();
+        if (Info.personal.Count > 0)
+        {
+            descriptiontext.text = Info.personal[0];
+            titletext.text = Info.personaltitles[0];
+            switchto();
+        }
     }
 }

@@ -548,10 +548,14 @@ public class inventorycode : MonoBehaviour
 
 
     /// <summary>
-    /// Requires toggletextnumber to be a valid index. The -10 default would throw here.
+    /// Deletes the selected checkbox; with none selected (-10) there is nothing to delete.
     /// </summary>
     public void deletecheckbox()
     {
+        if (toggletextnumber < 0)
+        {
+            return;
+        }
         Destroy(horizontaltoggles[toggletextnumber].gameObject);
         horizontaltoggles.RemoveAt(toggletextnumber);
         togglesininventory -= 1;

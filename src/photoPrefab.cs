@@ -31,8 +31,9 @@ public class photoprefab : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Each instance takes the next sequence number in creation order. photoscript.Update later
-        // overwrites thisnumber with the list index every frame.
+        // Each instance takes the next number in creation order, which deletepicture keeps equal
+        // to its place in photolist. photoscript.Update also sets thisnumber to the list index
+        // every frame.
         thisnumber = Info.loadingupnumber;
         // loading up number is the number of the time
         photoname.text = currenttime.ToString();

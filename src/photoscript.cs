@@ -136,9 +136,16 @@ public class photoscript : MonoBehaviour {
 
     public void deletepicture()
     {
-        // whichphoto must be a valid index. It is set by photoprefab.onpress.
+        // whichphoto is set by photoprefab.onpress. After a delete no photo is selected (-10)
+        // until another one is pressed.
+        if (Info.whichphoto < 0)
+        {
+            return;
+        }
         Destroy(photolist[Info.whichphoto]); // delete the photo
         photolist.RemoveAt(Info.whichphoto); // and the position in the list
         Info.numberofphotos -= 1; // and the amount of photos
+        Info.loadingupnumber -= 1; // so the next photo takes the number of its place in the list
+        Info.whichphoto = -10; // nothing is selected now
     }
 }

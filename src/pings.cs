@@ -250,7 +250,7 @@ public class pings : MonoBehaviour
                 // instatiate a divereel ( the red thingy on map)
                 GameObject markericon = Instantiate(divereel);
                 // get the position from the player prefs given what instance it is (j) and the journey number (i) 
-                markericon.GetComponent<Divereelposition>().pos1.setLatLon_deg(PlayerPrefs.GetFloat("journeywaypoint1" + j + i), PlayerPrefs.GetFloat("journeywaypoint2" + j + i));
+                markericon.GetComponent<Divereelposition>().pos1.setLatLon_deg(PlayerPrefs.GetFloat("journeywaypoint1" + j + "_" + i), PlayerPrefs.GetFloat("journeywaypoint2" + j + "_" + i));
                 // pass this back into the setposition on map
                 markericon.GetComponent<Divereelposition>().setPositionOnMap(markericon.GetComponent<Divereelposition>().pos1);
                 // add the markers to the list for journey
@@ -373,7 +373,8 @@ public class pings : MonoBehaviour
 
     /// <summary>
     /// Keys use the journey number before it is incremented, so journey n's waypoints and its
-    /// "journeylength" + n match what addbeacons reads. The markers and line stay in the scene.
+    /// "journeylength" + n match what addbeacons reads. A separator keeps waypoint 1 of journey
+    /// 12 and waypoint 11 of journey 2 apart. The markers and line stay in the scene.
     /// </summary>
     public void savejourney()
     {
@@ -384,8 +385,8 @@ public class pings : MonoBehaviour
         {
             // for the amount of geopoints (markers) in the list of journeys
             // save to playerprefs the lattitutde and longitude given the journeynumber that we are on
-            PlayerPrefs.SetFloat("journeywaypoint1" + i + Info.numberofjourneys, listforjourney[i].GetComponent<Divereelposition>().pos1.lat_d);
-            PlayerPrefs.SetFloat("journeywaypoint2" + i + Info.numberofjourneys, listforjourney[i].GetComponent<Divereelposition>().pos1.lon_d);
+            PlayerPrefs.SetFloat("journeywaypoint1" + i + "_" + Info.numberofjourneys, listforjourney[i].GetComponent<Divereelposition>().pos1.lat_d);
+            PlayerPrefs.SetFloat("journeywaypoint2" + i + "_" + Info.numberofjourneys, listforjourney[i].GetComponent<Divereelposition>().pos1.lon_d);
         }
         // save the length of the list of journey to player prefs former above
         PlayerPrefs.SetInt("journeylength" + Info.numberofjourneys, listforjourney.Count);

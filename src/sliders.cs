@@ -631,8 +631,12 @@ public class sliders : MonoBehaviour
     public IEnumerator onpagechange()
     {
         yield return new WaitForSeconds(.3f);
-        handle.text = pagenames[Info.currentwindow];
-        haspagechanged = true;
+        // with no page left there is no name to show or change
+        if (pagenames.Count > 0)
+        {
+            handle.text = pagenames[Info.currentwindow];
+            haspagechanged = true;
+        }
         yield break;
 
     }

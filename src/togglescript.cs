@@ -27,13 +27,13 @@ public class togglescript : MonoBehaviour
         else
         {
             pullfromscript = transform.parent.parent.parent.GetComponent<inventorycode>();
-            // On a reload the counter is read but not increased, so the entries loaded here get
-            // the same number.
+            // On a reload the counter is read but not increased here: addtoggles raises it after
+            // each entry's wait, so each entry loaded here gets its own number.
             thisnumber = pullfromscript.togglesininventory3;
-            // Keys join two numbers with no separator, so entry 1 of inventory 12 and entry 11 of
-            // inventory 2 both use "toggle112".
-            thistext.text = PlayerPrefs.GetString("toggle" + thisnumber + pullfromscript.thisinventorynumber);
-            int thismuch = PlayerPrefs.GetInt("toggleison" + thisnumber + pullfromscript.thisinventorynumber);
+            // Keys join the two numbers with a separator, so entry 1 of inventory 12 ("toggle1_12")
+            // and entry 11 of inventory 2 ("toggle11_2") keep apart.
+            thistext.text = PlayerPrefs.GetString("toggle" + thisnumber + "_" + pullfromscript.thisinventorynumber);
+            int thismuch = PlayerPrefs.GetInt("toggleison" + thisnumber + "_" + pullfromscript.thisinventorynumber);
             if (thismuch == 1)
             {
                 gameObject.GetComponent<Toggle>().isOn = true;
@@ -61,7 +61,7 @@ public class togglescript : MonoBehaviour
         }
 
         // Writes both keys every frame; the toggle's state is saved as 1 or 0.
-        PlayerPrefs.SetString("toggle" + thisnumber + pullfromscript.thisinventorynumber, thistext.text);
+        PlayerPrefs.SetString("toggle" + thisnumber + "_" + pullfromscript.thisinventorynumber, thistext.text);
         int ison;
         if (gameObject.GetComponent<Toggle>().isOn)
         {
@@ -71,7 +71,7 @@ public class togglescript : MonoBehaviour
         {
             ison = 0;
         }
-        PlayerPrefs.SetInt("toggleison" + thisnumber + pullfromscript.thisinventorynumber, ison);
+        PlayerPrefs.SetInt("toggleison" + thisnumber + "_" + pullfromscript.thisinventorynumber, ison);
 
     }
 

@@ -44,7 +44,8 @@ public class cameratests
         string caption = shown.Substring(shown.IndexOf("photoprefab#1.photoname: ")).Split('\n')[0].Substring(25);
         Assert.Equal(new Color(1, 0, 0, 1), saved(data, 0)[11]);
         Assert.Equal(new Color(0, 0, 1, 1), saved(data, 1)[9]);
-        shown = first.run("tap photoprefab#0.onpress", "tap photoscript.deletepicture", "wait 6", "show photoscript.photolist");
+        // a second delete with no photo selected deletes nothing
+        shown = first.run("tap photoprefab#0.onpress", "tap photoscript.deletepicture", "tap photoscript.deletepicture", "wait 6", "show photoscript.photolist");
         Assert.Contains("photoscript.photolist: [photo(Clone) \"" + caption + "\" at", shown);
         // the camera page deleted and added again restores the photo, and takes no picture over it
         shown = first.run("set sliders.scrolltop_horizontal 1", "tap sliders.deletepages", "camera " + red, "tap sliders.plus", "tap additall.addphotos", "wait 1", "show photoprefab.photoname", "show photoprefab.thisprefab");
@@ -57,6 +58,9 @@ public class cameratests
         shown = again.run("show photoscript.photolist", "show photoprefab.thisprefab");
         Assert.Contains("photoscript.photolist: [photo(Clone) \"" + caption + "\" at (0, -300, 0)]", shown);
         Assert.Contains("photoprefab.thisprefab: a 5x2 picture", shown);
+        // a photo taken after a delete is saved under its place in the list
+        again.run("tap photoprefab#0.onpress", "tap photoscript.deletepicture", "camera " + picture(pictures, "green.png", new Color(0, 1, 0, 1), 2, 2), "tap photoscript.takepicture", "wait 0.5");
+        Assert.Equal(new Color(0, 1, 0, 1), saved(data, 0)[3]);
     }
 
     [Fact]

@@ -1,6 +1,9 @@
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using UnityEngine;
 using Xunit;
 
 public class connecttests
@@ -91,5 +94,30 @@ public class connecttests
         Assert.Contains("Connectbutton#0.thistext: Wreck\nConnectbutton#1.thistext: New Article\n", shown);
         Assert.Contains("PDAchat.numberofdatabuttons: 2", shown);
         Assert.Contains("PDAchat.databankarticles: alpha 0", device.run("tap PDAchat.opendatabank", "show PDAchat.databankarticles"));
+    }
+
+    [Fact]
+    public void only_a_servers_broadcast_from_another_device_is_listed()
+    {
+        // this PDA on an address of its own, so that no other test's PDA hears what is sent here
+        Network.address = "127.0.0.9";
+        try
+        {
+            var device = new pda(pda.folder());
+            device.boot(true);
+            device.run("tap additall.addconnect", "wait 1");
+            var other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
+            var self = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0));
+            // another client's chat message, a stray word, and this PDA's own broadcast
+            foreach (var (from, data) in new[] { (other, "1592Cy: \nhello\n"), (other, "HELLO"), (self, "161234 5 Gamma   "), (other, "161235 5 Delta   Server initalized.") })
+            {
+                from.Send(Encoding.UTF8.GetBytes(data), data.Length, new IPEndPoint(IPAddress.Parse("127.0.0.9"), 47777));
+            }
+            Assert.Contains("PDAchat.serverlist: [161235 5 Delta  ]\n", device.run("wait 0.5", "show PDAchat.serverlist"));
+        }
+        finally
+        {
+            Network.address = "127.0.0.1";
+        }
     }
 }

@@ -21,6 +21,9 @@ public class databanktests
         shown = device.run("set databank.level2_horizontal 1", "set databank.level3_horizontal 4", "set databank.level4_horizontal 5", "show databank.titletext", "show databank.descriptiontext");
         Assert.Contains("databank.titletext: Bulbo tree", shown);
         Assert.Contains("A bulb-based flora", shown);
+        shown = device.run("set databank.level3_horizontal 5", "set databank.level4_horizontal 0", "show databank.descriptiontext", "set databank.level4_horizontal 4", "show databank.titletext", "show databank.descriptiontext");
+        Assert.Contains("databank.descriptiontext: The skeletal remains of a vast predator", shown);
+        Assert.Contains("databank.titletext: Gargantuan Fossil - 3,000,000 years old\ndatabank.descriptiontext: The fossilized remains of a seemingly extinct super predator.", shown);
         shown = device.run("set databank.level2_horizontal 2", "set databank.level3_horizontal 3", "set databank.level4_horizontal 4", "show databank.titletext", "show databank.descriptiontext");
         Assert.Contains("databank.titletext: Cyclops", shown);
         Assert.Contains("The cyclops is the most popular", shown);
@@ -51,5 +54,9 @@ public class databanktests
         pda again = ondatabank(data, false);
         shown = again.run("set databank.level1_horizontal 1", "show databank.titletext", "show databank.descriptiontext");
         Assert.Contains("databank.titletext: Lava zone\ndatabank.descriptiontext: Hot.\n", shown);
+        // the last article can be deleted too
+        shown = again.run("tap databank.deletearticlefunction", "wait 0.2", "show Info.personaltitles");
+        Assert.Contains("Info.personaltitles: []", shown);
+        Assert.DoesNotContain("Exception", shown);
     }
 }

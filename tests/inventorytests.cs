@@ -38,4 +38,29 @@ public class inventorytests
         again.boot(false);
         Assert.Contains("[checkbox(Clone) off \"Scanner\" at (0, 0, 0); checkbox(Clone) on \"\" at (0, 0, 0)]", again.run("wait 1", "show inventorycode.horizontaltoggles"));
     }
+
+    [Fact]
+    public void checkbox_11_of_inventory_0_and_checkbox_1_of_inventory_10_are_kept_apart()
+    {
+        string data = pda.folder();
+        var first = new pda(data);
+        first.boot(true);
+        for (int i = 0; i < 10; i++)
+        {
+            first.run("tap additall.addinventory");
+        }
+        first.run("wait 1", "set inventorycode.switchbetween off", "set inventorycode#10.switchbetween off");
+        for (int i = 0; i < 12; i++)
+        {
+            first.run("tap inventorycode.addtoggle");
+        }
+        first.run("tap inventorycode#10.addtoggle", "tap inventorycode#10.addtoggle", "wait 0.5",
+            "tap togglescript#11.switchtothisone", "type inventorycode.addstuff_horizontal Eleventh", "tap togglescript#13.switchtothisone", "type inventorycode#10.addstuff_horizontal First", "wait 0.5");
+        first.quit();
+        var again = new pda(data);
+        again.boot(false);
+        string shown = again.run("wait 3", "show inventorycode.horizontaltoggles", "show inventorycode#10.horizontaltoggles");
+        Assert.Contains("off \"Eleventh\" at (0, 0, 0)]\n", shown);
+        Assert.Contains("off \"First\" at (0, 0, 0)]\n", shown);
+    }
 }

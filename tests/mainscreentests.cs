@@ -70,6 +70,9 @@ public class mainscreentests
         Assert.DoesNotContain("\"databank\"", shown);
         Assert.Contains("sliders.handle: map", shown);
         Assert.Contains("notification: Inventory Deleted.", device.run("swipe right", "wait 1", "swipe right", "wait 1", "tap sliders.deletepages", "wait 1"));
+        shown = device.run("tap sliders.deletepages", "wait 1", "tap sliders.deletepages", "wait 1", "show sliders.pagenames");
+        Assert.Contains("sliders.pagenames: []", shown);
+        Assert.DoesNotContain("Exception", shown);
     }
 
     [Fact]

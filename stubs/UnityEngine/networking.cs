@@ -45,12 +45,15 @@ namespace UnityEngine.Networking
         public int broadcastPort = 47777;
         public int broadcastInterval = 1000;
         public string broadcastData = "HELLO";
+        string payload = "HELLO";
         UdpClient listening;
         UdpClient sending;
         float nextsend;
 
+        // Initialize takes up broadcastData as the payload that StartAsServer sends.
         public bool Initialize()
         {
+            payload = broadcastData;
             return true;
         }
 
@@ -81,7 +84,7 @@ namespace UnityEngine.Networking
 
         void send()
         {
-            byte[] data = Encoding.UTF8.GetBytes(broadcastData);
+            byte[] data = Encoding.UTF8.GetBytes(payload);
             for (int i = 1; i <= Network.peers; i++)
             {
                 sending.Send(data, data.Length, new IPEndPoint(IPAddress.Parse("127.0.0." + i), broadcastPort));

@@ -112,15 +112,17 @@ namespace UnityEngine.UI
         public List<OptionData> options = new List<OptionData>();
         public UnityEvent onValueChanged = new UnityEvent();
 
-        // Not clamped to the options; a new value runs the listeners.
+        // Kept within the options (with none, it stays as it is); a new value runs the listeners.
+        // Changing the options leaves it as it is.
         public int value
         {
             get { return current; }
             set
             {
-                if (value != current)
+                int v = value < 0 ? 0 : value >= options.Count ? options.Count - 1 : value;
+                if (options.Count > 0 && v != current)
                 {
-                    current = value;
+                    current = v;
                     onValueChanged.Invoke();
                 }
             }
