@@ -164,8 +164,7 @@ public class PDAconnect : NetworkDiscovery
                 for (int i = 0; i < PDAchat.serverlist.Count; i++)
                 {
                     // if the broadcast data is already in the serverlist
-                    // or the ipaddress of whoever sent it is our own ip address
-                    if (PDAchat.serverlist[i] == data.Substring(0, serverNumber) || Network.player.ipAddress == fromAddress)
+                    if (PDAchat.serverlist[i] == data.Substring(0, serverNumber))
                     {
                         r = true; 
                         // then r is true                        

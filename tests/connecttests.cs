@@ -106,8 +106,8 @@ public class connecttests
             var device = new pda(pda.folder());
             device.boot(true);
             device.run("tap additall.addconnect", "wait 1");
-            var other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
-            var self = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0));
+            using var other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
+            using var self = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0));
             // another client's chat message, a stray word, and this PDA's own broadcast
             foreach (var (from, data) in new[] { (other, "1592Cy: \nhello\n"), (other, "HELLO"), (self, "161234 5 Gamma   "), (other, "161235 5 Delta   Server initalized.") })
             {
