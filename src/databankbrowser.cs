@@ -277,31 +277,31 @@ public partial class databank : MonoBehaviour {
         // count, GetRange throws ArgumentException and the rest of this frame's update is skipped.
         // Adding or removing titles shifts every later block, so the starting indices here and the
         // body indices below must be changed together.
-        List<string> subnauticatitles_0206893974 = subnauticatitles.GetRange(0, 4);
-        List<string> subnauticatitles_58101520 = subnauticatitles.GetRange(5, 10);
-        List<string> subnauticatitles_50152031 = subnauticatitles.GetRange(15, 16);
-        List<string> subnauticatitles_88101214 = subnauticatitles.GetRange(31, 12);
-        List<string> subnauticatitles_59012345 = subnauticatitles.GetRange(43, 5);
-        List<string> subnauticatitles_60101520 = subnauticatitles.GetRange(48, 10);
-        List<string> subnauticatitles_62012345 = subnauticatitles.GetRange(58, 3);
-        List<string> subnauticatitles_6212345 = subnauticatitles.GetRange(61, 3);
-        List<string> subnauticatitles_68122345 = subnauticatitles.GetRange(64, 4);
-        List<string> subnauticatitles_71012345 = subnauticatitles.GetRange(68, 3);
-        List<string> subnauticatitles_75123456 = subnauticatitles.GetRange(71, 4);
-        // This block starts at 14. The block before it, subnauticafaunatitles_113, also covers
+        List<string> degasicrewtitles = subnauticatitles.GetRange(0, 4);
+        List<string> backgroundtitles = subnauticatitles.GetRange(5, 10);
+        List<string> degasilogtitles = subnauticatitles.GetRange(15, 16);
+        List<string> lifepodlogtitles = subnauticatitles.GetRange(31, 12);
+        List<string> auroracrewnotetitles = subnauticatitles.GetRange(43, 5);
+        List<string> auroratitles = subnauticatitles.GetRange(48, 10);
+        List<string> quarantinetitles = subnauticatitles.GetRange(58, 3);
+        List<string> diseaseresearchtitles = subnauticatitles.GetRange(61, 3);
+        List<string> thermalplanttitles = subnauticatitles.GetRange(64, 4);
+        List<string> emperorprojecttitles = subnauticatitles.GetRange(68, 3);
+        List<string> sanctuarytitles = subnauticatitles.GetRange(71, 4);
+        // This block starts at 14. The block before it, carnivoretitles, also covers
         // index 13 through GetRange(0, 14), so the two blocks sit next to each other with no
         // overlap.
-        List<string> subnauticafaunatitles_1822 = subnauticafaunatitles.GetRange(14, 22);
-        List<string> subnauticafaunatitles_113 = subnauticafaunatitles.GetRange(0, 14);
-        List<string> subnauticafaunatitles_3640 = subnauticafaunatitles.GetRange(36, 4);
-        List<string> subnauticafloratitles_780 = subnauticafloratitles.GetRange(0, 8);
-        List<string> subnauticafloratitles_812 = subnauticafloratitles.GetRange(8, 5);
-        List<string> subnauticatitles_35069 = subnauticatitles.GetRange(75, 35);
-        List<string> subnauticafloratitles_4457 = subnauticafloratitles.GetRange(13, 45);
-        List<string> subnauticaalterratitles_080 = subnauticaalterratitles.GetRange(0, 8);
-        List<string> subnauticaalterratitles_146 = subnauticaalterratitles.GetRange(8, 11);
-        List<string> subnauticaalterratitles_1922 = subnauticaalterratitles.GetRange(19, 4);
-        List<string> subnauticaalterratitles_2327 = subnauticaalterratitles.GetRange(23, 5);
+        List<string> herbivoretitles = subnauticafaunatitles.GetRange(14, 22);
+        List<string> carnivoretitles = subnauticafaunatitles.GetRange(0, 14);
+        List<string> otherfaunatitles = subnauticafaunatitles.GetRange(36, 4);
+        List<string> coraltitles = subnauticafloratitles.GetRange(0, 8);
+        List<string> fossiltitles = subnauticafloratitles.GetRange(8, 5);
+        List<string> artifacttitles = subnauticatitles.GetRange(75, 35);
+        List<string> floratitles = subnauticafloratitles.GetRange(13, 45);
+        List<string> tooltitles = subnauticaalterratitles.GetRange(0, 8);
+        List<string> habitattitles = subnauticaalterratitles.GetRange(8, 11);
+        List<string> powertitles = subnauticaalterratitles.GetRange(19, 4);
+        List<string> vehicletitles = subnauticaalterratitles.GetRange(23, 5);
         // Dropdown options are rebuilt from scratch on every frame from the current values. A
         // value that falls outside the new option list matches no branch below, so the title and
         // body keep whatever was shown last.
@@ -336,35 +336,35 @@ public partial class databank : MonoBehaviour {
                         if (level4.value == 1)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_0206893974);
+                            level5.AddOptions(degasicrewtitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_0206893974[0];
+                                titletext.text = degasicrewtitles[0];
                                 descriptiontext.text = subnauticadictionary[0];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_0206893974[1];
+                                titletext.text = degasicrewtitles[1];
                                 descriptiontext.text = subnauticadictionary[1];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_0206893974[2];
+                                titletext.text = degasicrewtitles[2];
                                 descriptiontext.text = subnauticadictionary[2];
                             }
                             else if (level5.value == 3)
                             {
-                                titletext.text = subnauticatitles_0206893974[3];
+                                titletext.text = degasicrewtitles[3];
                                 descriptiontext.text = subnauticadictionary[3];
                             }
                         }
                         else if (level4.value == 0)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_50152031);
+                            level5.AddOptions(degasilogtitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_50152031[0];
+                                titletext.text = degasilogtitles[0];
                                 // The body index runs ahead of the title index by 15, the block's
                                 // starting point. Title 0 is paired with body 15, and title 16
                                 // with body 31.
@@ -372,82 +372,82 @@ public partial class databank : MonoBehaviour {
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_50152031[1];
+                                titletext.text = degasilogtitles[1];
                                 descriptiontext.text = subnauticadictionary[16];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_50152031[2];
+                                titletext.text = degasilogtitles[2];
                                 descriptiontext.text = subnauticadictionary[17];
                             }
                             else if (level5.value == 3)
                             {
-                                titletext.text = subnauticatitles_50152031[3];
+                                titletext.text = degasilogtitles[3];
                                 descriptiontext.text = subnauticadictionary[18];
                             }
                             else if (level5.value == 4)
                             {
-                                titletext.text = subnauticatitles_50152031[4];
+                                titletext.text = degasilogtitles[4];
                                 descriptiontext.text = subnauticadictionary[19];
                             }
                             else if (level5.value == 5)
                             {
-                                titletext.text = subnauticatitles_50152031[5];
+                                titletext.text = degasilogtitles[5];
                                 descriptiontext.text = subnauticadictionary[20];
                             }
                             else if (level5.value == 6)
                             {
-                                titletext.text = subnauticatitles_50152031[6];
+                                titletext.text = degasilogtitles[6];
                                 descriptiontext.text = subnauticadictionary[21];
                             }
                             else if (level5.value == 7)
                             {
-                                titletext.text = subnauticatitles_50152031[7];
+                                titletext.text = degasilogtitles[7];
                                 descriptiontext.text = subnauticadictionary[22];
                             }
                             else if (level5.value == 8)
                             {
-                                titletext.text = subnauticatitles_50152031[8];
+                                titletext.text = degasilogtitles[8];
                                 descriptiontext.text = subnauticadictionary[23];
                             }
                             else if (level5.value == 9)
                             {
-                                titletext.text = subnauticatitles_50152031[9];
+                                titletext.text = degasilogtitles[9];
                                 descriptiontext.text = subnauticadictionary[24];
                             }
                             else if (level5.value == 10)
                             {
-                                titletext.text = subnauticatitles_50152031[10];
+                                titletext.text = degasilogtitles[10];
                                 descriptiontext.text = subnauticadictionary[25];
                             }
                             else if (level5.value == 11)
                             {
-                                titletext.text = subnauticatitles_50152031[11];
+                                titletext.text = degasilogtitles[11];
                                 descriptiontext.text = subnauticadictionary[26];
                             }
                             else if (level5.value == 12)
                             {
-                                titletext.text = subnauticatitles_50152031[12];
+                                titletext.text = degasilogtitles[12];
                                 descriptiontext.text = subnauticadictionary[27];
                             }
                             else if (level5.value == 13)
                             {
-                                titletext.text = subnauticatitles_50152031[13];
+                                titletext.text = degasilogtitles[13];
                                 descriptiontext.text = subnauticadictionary[28];
                             }
                             else if (level5.value == 14)
                             {
-                                titletext.text = subnauticatitles_50152031[14];
+                                titletext.text = degasilogtitles[14];
                                 descriptiontext.text = subnauticadictionary[29];
                             }
                             else if (level5.value == 15)
                             {
-                                titletext.text = subnauticatitles_50152031[15];
+                                titletext.text = degasilogtitles[15];
                                 descriptiontext.text = subnauticadictionary[30];
                             }
                             else if (level5.value == 16)
                             {
-                                titletext.text = subnauticatitles_50152031[16];
+                                titletext.text = degasilogtitles[16];
                                 descriptiontext.text = subnauticadictionary[31];
                             }
                         }
@@ -458,62 +458,62 @@ public partial class databank : MonoBehaviour {
                         // level5 is left empty.
                         level5.ClearOptions();
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticatitles_58101520);
+                        level4.AddOptions(backgroundtitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticatitles_58101520[0];
+                            titletext.text = backgroundtitles[0];
                             // Body index is 5 plus level4 value. For example, value 10 gives body
                             // 15.
                             descriptiontext.text = subnauticadictionary[5];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticatitles_58101520[1];
+                            titletext.text = backgroundtitles[1];
                             descriptiontext.text = subnauticadictionary[6];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticatitles_58101520[2];
+                            titletext.text = backgroundtitles[2];
                             descriptiontext.text = subnauticadictionary[7];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticatitles_58101520[3];
+                            titletext.text = backgroundtitles[3];
                             descriptiontext.text = subnauticadictionary[8];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticatitles_58101520[4];
+                            titletext.text = backgroundtitles[4];
                             descriptiontext.text = subnauticadictionary[9];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticatitles_58101520[5];
+                            titletext.text = backgroundtitles[5];
                             descriptiontext.text = subnauticadictionary[10];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticatitles_58101520[6];
+                            titletext.text = backgroundtitles[6];
                             descriptiontext.text = subnauticadictionary[11];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticatitles_58101520[7];
+                            titletext.text = backgroundtitles[7];
                             descriptiontext.text = subnauticadictionary[12];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticatitles_58101520[8];
+                            titletext.text = backgroundtitles[8];
                             descriptiontext.text = subnauticadictionary[13];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticatitles_58101520[9];
+                            titletext.text = backgroundtitles[9];
                             descriptiontext.text = subnauticadictionary[14];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticatitles_58101520[10];
+                            titletext.text = backgroundtitles[10];
                             descriptiontext.text = subnauticadictionary[15];
                         }
                     }
@@ -521,67 +521,67 @@ public partial class databank : MonoBehaviour {
                     {
                         level5.ClearOptions();
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticatitles_88101214);
+                        level4.AddOptions(lifepodlogtitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticatitles_88101214[0];
+                            titletext.text = lifepodlogtitles[0];
                             // Body index is 31 plus level4 value. For example, value 11 gives body
                             // 42.
                             descriptiontext.text = subnauticadictionary[31];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticatitles_88101214[1];
+                            titletext.text = lifepodlogtitles[1];
                             descriptiontext.text = subnauticadictionary[32];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticatitles_88101214[2];
+                            titletext.text = lifepodlogtitles[2];
                             descriptiontext.text = subnauticadictionary[33];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticatitles_88101214[3];
+                            titletext.text = lifepodlogtitles[3];
                             descriptiontext.text = subnauticadictionary[34];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticatitles_88101214[4];
+                            titletext.text = lifepodlogtitles[4];
                             descriptiontext.text = subnauticadictionary[35];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticatitles_88101214[5];
+                            titletext.text = lifepodlogtitles[5];
                             descriptiontext.text = subnauticadictionary[36];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticatitles_88101214[6];
+                            titletext.text = lifepodlogtitles[6];
                             descriptiontext.text = subnauticadictionary[37];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticatitles_88101214[7];
+                            titletext.text = lifepodlogtitles[7];
                             descriptiontext.text = subnauticadictionary[38];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticatitles_88101214[8];
+                            titletext.text = lifepodlogtitles[8];
                             descriptiontext.text = subnauticadictionary[39];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticatitles_88101214[9];
+                            titletext.text = lifepodlogtitles[9];
                             descriptiontext.text = subnauticadictionary[40];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticatitles_88101214[10];
+                            titletext.text = lifepodlogtitles[10];
                             descriptiontext.text = subnauticadictionary[41];
                         }
                         else if (level4.value == 11)
                         {
-                            titletext.text = subnauticatitles_88101214[11];
+                            titletext.text = lifepodlogtitles[11];
                             descriptiontext.text = subnauticadictionary[42];
                         }
                     }
@@ -589,31 +589,31 @@ public partial class databank : MonoBehaviour {
                     {
                         level5.ClearOptions();
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticatitles_59012345);
+                        level4.AddOptions(auroracrewnotetitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticatitles_59012345[0];
+                            titletext.text = auroracrewnotetitles[0];
                             // Body index is 43 plus level4 value.
                             descriptiontext.text = subnauticadictionary[43];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticatitles_59012345[1];
+                            titletext.text = auroracrewnotetitles[1];
                             descriptiontext.text = subnauticadictionary[44];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticatitles_59012345[2];
+                            titletext.text = auroracrewnotetitles[2];
                             descriptiontext.text = subnauticadictionary[45];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticatitles_59012345[3];
+                            titletext.text = auroracrewnotetitles[3];
                             descriptiontext.text = subnauticadictionary[46];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticatitles_59012345[4];
+                            titletext.text = auroracrewnotetitles[4];
                             descriptiontext.text = subnauticadictionary[47];
                         }
                     }
@@ -621,57 +621,57 @@ public partial class databank : MonoBehaviour {
                     {
                         level5.ClearOptions();
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticatitles_60101520);
+                        level4.AddOptions(auroratitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticatitles_60101520[0];
+                            titletext.text = auroratitles[0];
                             // Body index is 48 plus level4 value. For example, value 9 gives body
                             // 57.
                             descriptiontext.text = subnauticadictionary[48];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticatitles_60101520[1];
+                            titletext.text = auroratitles[1];
                             descriptiontext.text = subnauticadictionary[49];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticatitles_60101520[2];
+                            titletext.text = auroratitles[2];
                             descriptiontext.text = subnauticadictionary[50];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticatitles_60101520[3];
+                            titletext.text = auroratitles[3];
                             descriptiontext.text = subnauticadictionary[51];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticatitles_60101520[4];
+                            titletext.text = auroratitles[4];
                             descriptiontext.text = subnauticadictionary[52];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticatitles_60101520[5];
+                            titletext.text = auroratitles[5];
                             descriptiontext.text = subnauticadictionary[53];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticatitles_60101520[6];
+                            titletext.text = auroratitles[6];
                             descriptiontext.text = subnauticadictionary[54];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticatitles_60101520[7];
+                            titletext.text = auroratitles[7];
                             descriptiontext.text = subnauticadictionary[55];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticatitles_60101520[8];
+                            titletext.text = auroratitles[8];
                             descriptiontext.text = subnauticadictionary[56];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticatitles_60101520[9];
+                            titletext.text = auroratitles[9];
                             descriptiontext.text = subnauticadictionary[57];
                         }
                     }
@@ -686,297 +686,297 @@ public partial class databank : MonoBehaviour {
                         if (level4.value == 0)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_62012345);
+                            level5.AddOptions(quarantinetitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_62012345[0];
+                                titletext.text = quarantinetitles[0];
                                 // Body index is 58 plus level5 value.
                                 descriptiontext.text = subnauticadictionary[58];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_62012345[1];
+                                titletext.text = quarantinetitles[1];
                                 descriptiontext.text = subnauticadictionary[59];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_62012345[2];
+                                titletext.text = quarantinetitles[2];
                                 descriptiontext.text = subnauticadictionary[60];
                             }
                         }
                         else if (level4.value == 1)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_6212345);
+                            level5.AddOptions(diseaseresearchtitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_6212345[0];
+                                titletext.text = diseaseresearchtitles[0];
                                 // Body index is 61 plus level5 value.
                                 descriptiontext.text = subnauticadictionary[61];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_6212345[1];
+                                titletext.text = diseaseresearchtitles[1];
                                 descriptiontext.text = subnauticadictionary[62];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_6212345[2];
+                                titletext.text = diseaseresearchtitles[2];
                                 descriptiontext.text = subnauticadictionary[63];
                             }
                         }
                         else if (level4.value == 2)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_68122345);
+                            level5.AddOptions(thermalplanttitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_68122345[0];
+                                titletext.text = thermalplanttitles[0];
                                 // Body index is 64 plus level5 value.
                                 descriptiontext.text = subnauticadictionary[64];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_68122345[1];
+                                titletext.text = thermalplanttitles[1];
                                 descriptiontext.text = subnauticadictionary[65];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_68122345[2];
+                                titletext.text = thermalplanttitles[2];
                                 descriptiontext.text = subnauticadictionary[66];
                             }
                             else if (level5.value == 3)
                             {
-                                titletext.text = subnauticatitles_68122345[3];
+                                titletext.text = thermalplanttitles[3];
                                 descriptiontext.text = subnauticadictionary[67];
                             }
                         }
                         else if (level4.value == 3)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_71012345);
+                            level5.AddOptions(emperorprojecttitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_71012345[0];
+                                titletext.text = emperorprojecttitles[0];
                                 // Body index is 68 plus level5 value.
                                 descriptiontext.text = subnauticadictionary[68];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_71012345[1];
+                                titletext.text = emperorprojecttitles[1];
                                 descriptiontext.text = subnauticadictionary[69];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_71012345[2];
+                                titletext.text = emperorprojecttitles[2];
                                 descriptiontext.text = subnauticadictionary[70];
                             }
                         }
                         else if (level4.value == 4)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_75123456);
+                            level5.AddOptions(sanctuarytitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_75123456[0];
+                                titletext.text = sanctuarytitles[0];
                                 // Body index is 71 plus level5 value.
                                 descriptiontext.text = subnauticadictionary[71];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_75123456[1];
+                                titletext.text = sanctuarytitles[1];
                                 descriptiontext.text = subnauticadictionary[72];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_75123456[2];
+                                titletext.text = sanctuarytitles[2];
                                 descriptiontext.text = subnauticadictionary[73];
                             }
                             else if (level5.value == 3)
                             {
-                                titletext.text = subnauticatitles_75123456[3];
+                                titletext.text = sanctuarytitles[3];
                                 descriptiontext.text = subnauticadictionary[74];
                             }
                         }
                         else if (level4.value == 5)
                         {
                             level5.ClearOptions();
-                            level5.AddOptions(subnauticatitles_35069);
+                            level5.AddOptions(artifacttitles);
                             if (level5.value == 0)
                             {
-                                titletext.text = subnauticatitles_35069[0];
+                                titletext.text = artifacttitles[0];
                                 // Body index is 75 plus level5 value. For example, value 34 gives
                                 // body 109, the last entry of the 35-title block.
                                 descriptiontext.text = subnauticadictionary[75];
                             }
                             else if (level5.value == 1)
                             {
-                                titletext.text = subnauticatitles_35069[1];
+                                titletext.text = artifacttitles[1];
                                 descriptiontext.text = subnauticadictionary[76];
                             }
                             else if (level5.value == 2)
                             {
-                                titletext.text = subnauticatitles_35069[2];
+                                titletext.text = artifacttitles[2];
                                 descriptiontext.text = subnauticadictionary[77];
                             }
                             else if (level5.value == 3)
                             {
-                                titletext.text = subnauticatitles_35069[3];
+                                titletext.text = artifacttitles[3];
                                 descriptiontext.text = subnauticadictionary[78];
                             }
                             else if (level5.value == 4)
                             {
-                                titletext.text = subnauticatitles_35069[4];
+                                titletext.text = artifacttitles[4];
                                 descriptiontext.text = subnauticadictionary[79];
                             }
                             else if (level5.value == 5)
                             {
-                                titletext.text = subnauticatitles_35069[5];
+                                titletext.text = artifacttitles[5];
                                 descriptiontext.text = subnauticadictionary[80];
                             }
                             else if (level5.value == 6)
                             {
-                                titletext.text = subnauticatitles_35069[6];
+                                titletext.text = artifacttitles[6];
                                 descriptiontext.text = subnauticadictionary[81];
                             }
                             else if (level5.value == 7)
                             {
-                                titletext.text = subnauticatitles_35069[7];
+                                titletext.text = artifacttitles[7];
                                 descriptiontext.text = subnauticadictionary[82];
                             }
                             else if (level5.value == 8)
                             {
-                                titletext.text = subnauticatitles_35069[8];
+                                titletext.text = artifacttitles[8];
                                 descriptiontext.text = subnauticadictionary[83];
                             }
                             else if (level5.value == 9)
                             {
-                                titletext.text = subnauticatitles_35069[9];
+                                titletext.text = artifacttitles[9];
                                 descriptiontext.text = subnauticadictionary[84];
                             }
                             else if (level5.value == 10)
                             {
-                                titletext.text = subnauticatitles_35069[10];
+                                titletext.text = artifacttitles[10];
                                 descriptiontext.text = subnauticadictionary[85];
                             }
                             else if (level5.value == 11)
                             {
-                                titletext.text = subnauticatitles_35069[11];
+                                titletext.text = artifacttitles[11];
                                 descriptiontext.text = subnauticadictionary[86];
                             }
                             else if (level5.value == 12)
                             {
-                                titletext.text = subnauticatitles_35069[12];
+                                titletext.text = artifacttitles[12];
                                 descriptiontext.text = subnauticadictionary[87];
                             }
                             else if (level5.value == 13)
                             {
-                                titletext.text = subnauticatitles_35069[13];
+                                titletext.text = artifacttitles[13];
                                 descriptiontext.text = subnauticadictionary[88];
                             }
                             else if (level5.value == 14)
                             {
-                                titletext.text = subnauticatitles_35069[14];
+                                titletext.text = artifacttitles[14];
                                 descriptiontext.text = subnauticadictionary[89];
                             }
                             else if (level5.value == 15)
                             {
-                                titletext.text = subnauticatitles_35069[15];
+                                titletext.text = artifacttitles[15];
                                 descriptiontext.text = subnauticadictionary[90];
                             }
                             else if (level5.value == 16)
                             {
-                                titletext.text = subnauticatitles_35069[16];
+                                titletext.text = artifacttitles[16];
                                 descriptiontext.text = subnauticadictionary[91];
                             }
                             else if (level5.value == 17)
                             {
-                                titletext.text = subnauticatitles_35069[17];
+                                titletext.text = artifacttitles[17];
                                 descriptiontext.text = subnauticadictionary[92];
                             }
                             else if (level5.value == 18)
                             {
-                                titletext.text = subnauticatitles_35069[18];
+                                titletext.text = artifacttitles[18];
                                 descriptiontext.text = subnauticadictionary[93];
                             }
                             else if (level5.value == 19)
                             {
-                                titletext.text = subnauticatitles_35069[19];
+                                titletext.text = artifacttitles[19];
                                 descriptiontext.text = subnauticadictionary[94];
                             }
                             else if (level5.value == 20)
                             {
-                                titletext.text = subnauticatitles_35069[20];
+                                titletext.text = artifacttitles[20];
                                 descriptiontext.text = subnauticadictionary[95];
                             }
                             else if (level5.value == 21)
                             {
-                                titletext.text = subnauticatitles_35069[21];
+                                titletext.text = artifacttitles[21];
                                 descriptiontext.text = subnauticadictionary[96];
                             }
                             else if (level5.value == 22)
                             {
-                                titletext.text = subnauticatitles_35069[22];
+                                titletext.text = artifacttitles[22];
                                 descriptiontext.text = subnauticadictionary[97];
                             }
                             else if (level5.value == 23)
                             {
-                                titletext.text = subnauticatitles_35069[23];
+                                titletext.text = artifacttitles[23];
                                 descriptiontext.text = subnauticadictionary[98];
                             }
                             else if (level5.value == 24)
                             {
-                                titletext.text = subnauticatitles_35069[24];
+                                titletext.text = artifacttitles[24];
                                 descriptiontext.text = subnauticadictionary[99];
                             }
                             else if (level5.value == 25)
                             {
-                                titletext.text = subnauticatitles_35069[25];
+                                titletext.text = artifacttitles[25];
                                 descriptiontext.text = subnauticadictionary[100];
                             }
                             else if (level5.value == 26)
                             {
-                                titletext.text = subnauticatitles_35069[26];
+                                titletext.text = artifacttitles[26];
                                 descriptiontext.text = subnauticadictionary[101];
                             }
                             else if (level5.value == 27)
                             {
-                                titletext.text = subnauticatitles_35069[27];
+                                titletext.text = artifacttitles[27];
                                 descriptiontext.text = subnauticadictionary[102];
                             }
                             else if (level5.value == 28)
                             {
-                                titletext.text = subnauticatitles_35069[28];
+                                titletext.text = artifacttitles[28];
                                 descriptiontext.text = subnauticadictionary[103];
                             }
                             else if (level5.value == 29)
                             {
-                                titletext.text = subnauticatitles_35069[29];
+                                titletext.text = artifacttitles[29];
                                 descriptiontext.text = subnauticadictionary[104];
                             }
                             else if (level5.value == 30)
                             {
-                                titletext.text = subnauticatitles_35069[30];
+                                titletext.text = artifacttitles[30];
                                 descriptiontext.text = subnauticadictionary[105];
                             }
                             else if (level5.value == 31)
                             {
-                                titletext.text = subnauticatitles_35069[31];
+                                titletext.text = artifacttitles[31];
                                 descriptiontext.text = subnauticadictionary[106];
                             }
                             else if (level5.value == 32)
                             {
-                                titletext.text = subnauticatitles_35069[32];
+                                titletext.text = artifacttitles[32];
                                 descriptiontext.text = subnauticadictionary[107];
                             }
                             else if (level5.value == 33)
                             {
-                                titletext.text = subnauticatitles_35069[33];
+                                titletext.text = artifacttitles[33];
                                 descriptiontext.text = subnauticadictionary[108];
                             }
                             else if (level5.value == 34)
                             {
-                                titletext.text = subnauticatitles_35069[34];
+                                titletext.text = artifacttitles[34];
                                 descriptiontext.text = subnauticadictionary[109];
                             }
                         }
@@ -992,234 +992,234 @@ public partial class databank : MonoBehaviour {
                     if (level3.value == 0)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafaunatitles_113);
+                        level4.AddOptions(carnivoretitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafaunatitles_113[0];
+                            titletext.text = carnivoretitles[0];
                             // Body index equals level4 value.
                             descriptiontext.text = subnauticafauna[0];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafaunatitles_113[1];
+                            titletext.text = carnivoretitles[1];
                             descriptiontext.text = subnauticafauna[1];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafaunatitles_113[2];
+                            titletext.text = carnivoretitles[2];
                             descriptiontext.text = subnauticafauna[2];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafaunatitles_113[3];
+                            titletext.text = carnivoretitles[3];
                             descriptiontext.text = subnauticafauna[3];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticafaunatitles_113[4];
+                            titletext.text = carnivoretitles[4];
                             descriptiontext.text = subnauticafauna[4];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticafaunatitles_113[5];
+                            titletext.text = carnivoretitles[5];
                             descriptiontext.text = subnauticafauna[5];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticafaunatitles_113[6];
+                            titletext.text = carnivoretitles[6];
                             descriptiontext.text = subnauticafauna[6];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticafaunatitles_113[7];
+                            titletext.text = carnivoretitles[7];
                             descriptiontext.text = subnauticafauna[7];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticafaunatitles_113[8];
+                            titletext.text = carnivoretitles[8];
                             descriptiontext.text = subnauticafauna[8];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticafaunatitles_113[9];
+                            titletext.text = carnivoretitles[9];
                             descriptiontext.text = subnauticafauna[9];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticafaunatitles_113[10];
+                            titletext.text = carnivoretitles[10];
                             descriptiontext.text = subnauticafauna[10];
                         }
                         else if (level4.value == 11)
                         {
-                            titletext.text = subnauticafaunatitles_113[11];
+                            titletext.text = carnivoretitles[11];
                             descriptiontext.text = subnauticafauna[11];
                         }
                         else if (level4.value == 12)
                         {
-                            titletext.text = subnauticafaunatitles_113[12];
+                            titletext.text = carnivoretitles[12];
                             descriptiontext.text = subnauticafauna[12];
                         }
                         else if (level4.value == 13)
                         {
-                            titletext.text = subnauticafaunatitles_113[13];
+                            titletext.text = carnivoretitles[13];
                             descriptiontext.text = subnauticafauna[13];
                         }
                         else if (level4.value == 14)
                         {
-                            titletext.text = subnauticafaunatitles_113[14];
+                            titletext.text = carnivoretitles[14];
                             descriptiontext.text = subnauticafauna[14];
                         }
                     }
                     else if (level3.value == 1)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafaunatitles_1822);
+                        level4.AddOptions(herbivoretitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafaunatitles_1822[0];
+                            titletext.text = herbivoretitles[0];
                             // Body index is 14 plus level4 value. For example, value 21 gives body
                             // 35.
                             descriptiontext.text = subnauticafauna[14];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafaunatitles_1822[1];
+                            titletext.text = herbivoretitles[1];
                             descriptiontext.text = subnauticafauna[15];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafaunatitles_1822[2];
+                            titletext.text = herbivoretitles[2];
                             descriptiontext.text = subnauticafauna[16];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafaunatitles_1822[3];
+                            titletext.text = herbivoretitles[3];
                             descriptiontext.text = subnauticafauna[17];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticafaunatitles_1822[4];
+                            titletext.text = herbivoretitles[4];
                             descriptiontext.text = subnauticafauna[18];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticafaunatitles_1822[5];
+                            titletext.text = herbivoretitles[5];
                             descriptiontext.text = subnauticafauna[19];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticafaunatitles_1822[6];
+                            titletext.text = herbivoretitles[6];
                             descriptiontext.text = subnauticafauna[20];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticafaunatitles_1822[7];
+                            titletext.text = herbivoretitles[7];
                             descriptiontext.text = subnauticafauna[21];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticafaunatitles_1822[8];
+                            titletext.text = herbivoretitles[8];
                             descriptiontext.text = subnauticafauna[22];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticafaunatitles_1822[9];
+                            titletext.text = herbivoretitles[9];
                             descriptiontext.text = subnauticafauna[23];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticafaunatitles_1822[10];
+                            titletext.text = herbivoretitles[10];
                             descriptiontext.text = subnauticafauna[24];
                         }
                         else if (level4.value == 11)
                         {
-                            titletext.text = subnauticafaunatitles_1822[11];
+                            titletext.text = herbivoretitles[11];
                             descriptiontext.text = subnauticafauna[25];
                         }
                         else if (level4.value == 12)
                         {
-                            titletext.text = subnauticafaunatitles_1822[12];
+                            titletext.text = herbivoretitles[12];
                             descriptiontext.text = subnauticafauna[26];
                         }
                         else if (level4.value == 13)
                         {
-                            titletext.text = subnauticafaunatitles_1822[13];
+                            titletext.text = herbivoretitles[13];
                             descriptiontext.text = subnauticafauna[27];
                         }
                         else if (level4.value == 14)
                         {
-                            titletext.text = subnauticafaunatitles_1822[14];
+                            titletext.text = herbivoretitles[14];
                             descriptiontext.text = subnauticafauna[28];
                         }
                         else if (level4.value == 15)
                         {
-                            titletext.text = subnauticafaunatitles_1822[15];
+                            titletext.text = herbivoretitles[15];
                             descriptiontext.text = subnauticafauna[29];
 
                         }
                         else if (level4.value == 16)
                         {
-                            titletext.text = subnauticafaunatitles_1822[16];
+                            titletext.text = herbivoretitles[16];
                             descriptiontext.text = subnauticafauna[30];
                         }
                         else if (level4.value == 17)
                         {
-                            titletext.text = subnauticafaunatitles_1822[17];
+                            titletext.text = herbivoretitles[17];
                             descriptiontext.text = subnauticafauna[31];
                         }
                         else if (level4.value == 18)
                         {
-                            titletext.text = subnauticafaunatitles_1822[18];
+                            titletext.text = herbivoretitles[18];
                             descriptiontext.text = subnauticafauna[32];
                         }
                         else if (level4.value == 19)
                         {
-                            titletext.text = subnauticafaunatitles_1822[19];
+                            titletext.text = herbivoretitles[19];
                             descriptiontext.text = subnauticafauna[33];
                         }
                         else if (level4.value == 20)
                         {
-                            titletext.text = subnauticafaunatitles_1822[20];
+                            titletext.text = herbivoretitles[20];
                             descriptiontext.text = subnauticafauna[34];
                         }
                         else if (level4.value == 21)
                         {
-                            titletext.text = subnauticafaunatitles_1822[21];
+                            titletext.text = herbivoretitles[21];
                             descriptiontext.text = subnauticafauna[35];
                         }
                     }
                     else if (level3.value == 2)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafaunatitles_3640);
+                        level4.AddOptions(otherfaunatitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafaunatitles_3640[0];
+                            titletext.text = otherfaunatitles[0];
                             // Body index is 36 plus level4 value.
                             descriptiontext.text = subnauticafauna[36];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafaunatitles_3640[1];
+                            titletext.text = otherfaunatitles[1];
                             descriptiontext.text = subnauticafauna[37];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafaunatitles_3640[2];
+                            titletext.text = otherfaunatitles[2];
                             descriptiontext.text = subnauticafauna[38];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafaunatitles_3640[3];
+                            titletext.text = otherfaunatitles[3];
                             descriptiontext.text = subnauticafauna[39];
 
                         }
@@ -1227,319 +1227,319 @@ public partial class databank : MonoBehaviour {
                     else if (level3.value == 3)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafloratitles_780);
+                        level4.AddOptions(coraltitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafloratitles_780[0];
+                            titletext.text = coraltitles[0];
                             // Body index equals level4 value, counted in the flora list.
                             descriptiontext.text = subnauticaflora[0];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafloratitles_780[1];
+                            titletext.text = coraltitles[1];
                             descriptiontext.text = subnauticaflora[1];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafloratitles_780[2];
+                            titletext.text = coraltitles[2];
                             descriptiontext.text = subnauticaflora[2];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafloratitles_780[3];
+                            titletext.text = coraltitles[3];
                             descriptiontext.text = subnauticaflora[3];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticafloratitles_780[4];
+                            titletext.text = coraltitles[4];
                             descriptiontext.text = subnauticaflora[4];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticafloratitles_780[5];
+                            titletext.text = coraltitles[5];
                             descriptiontext.text = subnauticaflora[5];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticafloratitles_780[6];
+                            titletext.text = coraltitles[6];
                             descriptiontext.text = subnauticaflora[6];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticafloratitles_780[7];
+                            titletext.text = coraltitles[7];
                             descriptiontext.text = subnauticaflora[7];
                         }
                     }
                     else if (level3.value == 5)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafloratitles_812);
+                        level4.AddOptions(fossiltitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafloratitles_812[0];
+                            titletext.text = fossiltitles[0];
                             // Titles here come from the flora block starting at 8, and so do the
                             // bodies. Title 0 is paired with body 8.
                             descriptiontext.text = subnauticaflora[8];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafloratitles_812[1];
+                            titletext.text = fossiltitles[1];
                             descriptiontext.text = subnauticaflora[9];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafloratitles_812[2];
+                            titletext.text = fossiltitles[2];
                             descriptiontext.text = subnauticaflora[10];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafloratitles_812[3];
+                            titletext.text = fossiltitles[3];
                             descriptiontext.text = subnauticaflora[11];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticafloratitles_812[4];
+                            titletext.text = fossiltitles[4];
                             descriptiontext.text = subnauticaflora[12];
                         }
                     }
                     else if (level3.value == 4)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticafloratitles_4457);
+                        level4.AddOptions(floratitles);
                         level5.ClearOptions();
 
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticafloratitles_4457[0];
+                            titletext.text = floratitles[0];
                             // Body index is 13 plus level4 value. For example, value 44 gives body
                             // 57.
                             descriptiontext.text = subnauticaflora[13];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticafloratitles_4457[1];
+                            titletext.text = floratitles[1];
                             descriptiontext.text = subnauticaflora[14];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticafloratitles_4457[2];
+                            titletext.text = floratitles[2];
                             descriptiontext.text = subnauticaflora[15];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticafloratitles_4457[3];
+                            titletext.text = floratitles[3];
                             descriptiontext.text = subnauticaflora[16];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticafloratitles_4457[4];
+                            titletext.text = floratitles[4];
                             descriptiontext.text = subnauticaflora[17];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticafloratitles_4457[5];
+                            titletext.text = floratitles[5];
                             descriptiontext.text = subnauticaflora[18];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticafloratitles_4457[6];
+                            titletext.text = floratitles[6];
                             descriptiontext.text = subnauticaflora[19];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticafloratitles_4457[7];
+                            titletext.text = floratitles[7];
                             descriptiontext.text = subnauticaflora[20];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticafloratitles_4457[8];
+                            titletext.text = floratitles[8];
                             descriptiontext.text = subnauticaflora[21];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticafloratitles_4457[9];
+                            titletext.text = floratitles[9];
                             descriptiontext.text = subnauticaflora[22];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticafloratitles_4457[10];
+                            titletext.text = floratitles[10];
                             descriptiontext.text = subnauticaflora[23];
                         }
                         else if (level4.value == 11)
                         {
-                            titletext.text = subnauticafloratitles_4457[11];
+                            titletext.text = floratitles[11];
                             descriptiontext.text = subnauticaflora[24];
                         }
                         else if (level4.value == 12)
                         {
-                            titletext.text = subnauticafloratitles_4457[12];
+                            titletext.text = floratitles[12];
                             descriptiontext.text = subnauticaflora[25];
                         }
                         else if (level4.value == 13)
                         {
-                            titletext.text = subnauticafloratitles_4457[13];
+                            titletext.text = floratitles[13];
                             descriptiontext.text = subnauticaflora[26];
                         }
                         else if (level4.value == 14)
                         {
-                            titletext.text = subnauticafloratitles_4457[14];
+                            titletext.text = floratitles[14];
                             descriptiontext.text = subnauticaflora[27];
                         }
                         else if (level4.value == 15)
                         {
-                            titletext.text = subnauticafloratitles_4457[15];
+                            titletext.text = floratitles[15];
                             descriptiontext.text = subnauticaflora[28];
                         }
                         else if (level4.value == 16)
                         {
-                            titletext.text = subnauticafloratitles_4457[16];
+                            titletext.text = floratitles[16];
                             descriptiontext.text = subnauticaflora[29];
                         }
                         else if (level4.value == 17)
                         {
-                            titletext.text = subnauticafloratitles_4457[17];
+                            titletext.text = floratitles[17];
                             descriptiontext.text = subnauticaflora[30];
                         }
                         else if (level4.value == 18)
                         {
-                            titletext.text = subnauticafloratitles_4457[18];
+                            titletext.text = floratitles[18];
                             descriptiontext.text = subnauticaflora[31];
                         }
                         else if (level4.value == 19)
                         {
-                            titletext.text = subnauticafloratitles_4457[19];
+                            titletext.text = floratitles[19];
                             descriptiontext.text = subnauticaflora[32];
                         }
                         else if (level4.value == 20)
                         {
-                            titletext.text = subnauticafloratitles_4457[20];
+                            titletext.text = floratitles[20];
                             descriptiontext.text = subnauticaflora[33];
                         }
                         else if (level4.value == 21)
                         {
-                            titletext.text = subnauticafloratitles_4457[21];
+                            titletext.text = floratitles[21];
                             descriptiontext.text = subnauticaflora[34];
                         }
                         else if (level4.value == 22)
                         {
-                            titletext.text = subnauticafloratitles_4457[22];
+                            titletext.text = floratitles[22];
                             descriptiontext.text = subnauticaflora[35];
                         }
                         else if (level4.value == 23)
                         {
-                            titletext.text = subnauticafloratitles_4457[23];
+                            titletext.text = floratitles[23];
                             descriptiontext.text = subnauticaflora[36];
                         }
                         else if (level4.value == 24)
                         {
-                            titletext.text = subnauticafloratitles_4457[24];
+                            titletext.text = floratitles[24];
                             descriptiontext.text = subnauticaflora[37];
                         }
                         else if (level4.value == 25)
                         {
-                            titletext.text = subnauticafloratitles_4457[25];
+                            titletext.text = floratitles[25];
                             descriptiontext.text = subnauticaflora[38];
                         }
                         else if (level4.value == 26)
                         {
-                            titletext.text = subnauticafloratitles_4457[26];
+                            titletext.text = floratitles[26];
                             descriptiontext.text = subnauticaflora[39];
                         }
                         else if (level4.value == 27)
                         {
-                            titletext.text = subnauticafloratitles_4457[27];
+                            titletext.text = floratitles[27];
                             descriptiontext.text = subnauticaflora[40];
                         }
                         else if (level4.value == 28)
                         {
-                            titletext.text = subnauticafloratitles_4457[28];
+                            titletext.text = floratitles[28];
                             descriptiontext.text = subnauticaflora[41];
                         }
                         else if (level4.value == 29)
                         {
-                            titletext.text = subnauticafloratitles_4457[29];
+                            titletext.text = floratitles[29];
                             descriptiontext.text = subnauticaflora[42];
                         }
                         else if (level4.value == 30)
                         {
-                            titletext.text = subnauticafloratitles_4457[30];
+                            titletext.text = floratitles[30];
                             descriptiontext.text = subnauticaflora[43];
                         }
                         else if (level4.value == 31)
                         {
-                            titletext.text = subnauticafloratitles_4457[31];
+                            titletext.text = floratitles[31];
                             descriptiontext.text = subnauticaflora[44];
                         }
                         else if (level4.value == 32)
                         {
-                            titletext.text = subnauticafloratitles_4457[32];
+                            titletext.text = floratitles[32];
                             descriptiontext.text = subnauticaflora[45];
                         }
                         else if (level4.value == 33)
                         {
-                            titletext.text = subnauticafloratitles_4457[33];
+                            titletext.text = floratitles[33];
                             descriptiontext.text = subnauticaflora[46];
                         }
                         else if (level4.value == 34)
                         {
-                            titletext.text = subnauticafloratitles_4457[34];
+                            titletext.text = floratitles[34];
                             descriptiontext.text = subnauticaflora[47];
                         }
                         else if (level4.value == 35)
                         {
-                            titletext.text = subnauticafloratitles_4457[35];
+                            titletext.text = floratitles[35];
                             descriptiontext.text = subnauticaflora[48];
                         }
                         else if (level4.value == 36)
                         {
-                            titletext.text = subnauticafloratitles_4457[36];
+                            titletext.text = floratitles[36];
                             descriptiontext.text = subnauticaflora[49];
                         }
                         else if (level4.value == 37)
                         {
-                            titletext.text = subnauticafloratitles_4457[37];
+                            titletext.text = floratitles[37];
                             descriptiontext.text = subnauticaflora[50];
 
                         }
                         else if (level4.value == 38)
                         {
-                            titletext.text = subnauticafloratitles_4457[38];
+                            titletext.text = floratitles[38];
                             descriptiontext.text = subnauticaflora[51];
                         }
                         else if (level4.value == 39)
                         {
-                            titletext.text = subnauticafloratitles_4457[39];
+                            titletext.text = floratitles[39];
                             descriptiontext.text = subnauticaflora[52];
                         }
                         else if (level4.value == 40)
                         {
-                            titletext.text = subnauticafloratitles_4457[40];
+                            titletext.text = floratitles[40];
                             descriptiontext.text = subnauticaflora[53];
                         }
                         else if (level4.value == 41)
                         {
-                            titletext.text = subnauticafloratitles_4457[41];
+                            titletext.text = floratitles[41];
                             descriptiontext.text = subnauticaflora[54];
                         }
                         else if (level4.value == 42)
                         {
-                            titletext.text = subnauticafloratitles_4457[42];
+                            titletext.text = floratitles[42];
                             descriptiontext.text = subnauticaflora[55];
                         }
                         else if (level4.value == 43)
                         {
-                            titletext.text = subnauticafloratitles_4457[43];
+                            titletext.text = floratitles[43];
                             descriptiontext.text = subnauticaflora[56];
                         }
                         else if (level4.value == 44)
                         {
-                            titletext.text = subnauticafloratitles_4457[44];
+                            titletext.text = floratitles[44];
                             descriptiontext.text = subnauticaflora[57];
 
                         }
@@ -1557,165 +1557,165 @@ public partial class databank : MonoBehaviour {
                     if (level3.value == 0)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticaalterratitles_080);
+                        level4.AddOptions(tooltitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticaalterratitles_080[0];
+                            titletext.text = tooltitles[0];
                             // Body index equals level4 value, counted in the alterra list.
                             descriptiontext.text = subnauticaalterra[0];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticaalterratitles_080[1];
+                            titletext.text = tooltitles[1];
                             descriptiontext.text = subnauticaalterra[1];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticaalterratitles_080[2];
+                            titletext.text = tooltitles[2];
                             descriptiontext.text = subnauticaalterra[2];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticaalterratitles_080[3];
+                            titletext.text = tooltitles[3];
                             descriptiontext.text = subnauticaalterra[3];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticaalterratitles_080[4];
+                            titletext.text = tooltitles[4];
                             descriptiontext.text = subnauticaalterra[4];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticaalterratitles_080[5];
+                            titletext.text = tooltitles[5];
                             descriptiontext.text = subnauticaalterra[5];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticaalterratitles_080[6];
+                            titletext.text = tooltitles[6];
                             descriptiontext.text = subnauticaalterra[6];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticaalterratitles_080[7];
+                            titletext.text = tooltitles[7];
                             descriptiontext.text = subnauticaalterra[7];
                         }
                     }
                     else if (level3.value == 1)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticaalterratitles_146);
+                        level4.AddOptions(habitattitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticaalterratitles_146[0];
+                            titletext.text = habitattitles[0];
                             // Body index is 8 plus level4 value.
                             descriptiontext.text = subnauticaalterra[8];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticaalterratitles_146[1];
+                            titletext.text = habitattitles[1];
                             descriptiontext.text = subnauticaalterra[9];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticaalterratitles_146[2];
+                            titletext.text = habitattitles[2];
                             descriptiontext.text = subnauticaalterra[10];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticaalterratitles_146[3];
+                            titletext.text = habitattitles[3];
                             descriptiontext.text = subnauticaalterra[11];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticaalterratitles_146[4];
+                            titletext.text = habitattitles[4];
                             descriptiontext.text = subnauticaalterra[12];
                         }
                         else if (level4.value == 5)
                         {
-                            titletext.text = subnauticaalterratitles_146[5];
+                            titletext.text = habitattitles[5];
                             descriptiontext.text = subnauticaalterra[13];
                         }
                         else if (level4.value == 6)
                         {
-                            titletext.text = subnauticaalterratitles_146[6];
+                            titletext.text = habitattitles[6];
                             descriptiontext.text = subnauticaalterra[14];
                         }
                         else if (level4.value == 7)
                         {
-                            titletext.text = subnauticaalterratitles_146[7];
+                            titletext.text = habitattitles[7];
                             descriptiontext.text = subnauticaalterra[15];
                         }
                         else if (level4.value == 8)
                         {
-                            titletext.text = subnauticaalterratitles_146[8];
+                            titletext.text = habitattitles[8];
                             descriptiontext.text = subnauticaalterra[16];
                         }
                         else if (level4.value == 9)
                         {
-                            titletext.text = subnauticaalterratitles_146[9];
+                            titletext.text = habitattitles[9];
                             descriptiontext.text = subnauticaalterra[17];
                         }
                         else if (level4.value == 10)
                         {
-                            titletext.text = subnauticaalterratitles_146[10];
+                            titletext.text = habitattitles[10];
                             descriptiontext.text = subnauticaalterra[18];
                         }
                     }
                     else if (level3.value == 2)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticaalterratitles_1922);
+                        level4.AddOptions(powertitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticaalterratitles_1922[0];
+                            titletext.text = powertitles[0];
                             // Body index is 19 plus level4 value.
                             descriptiontext.text = subnauticaalterra[19];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticaalterratitles_1922[1];
+                            titletext.text = powertitles[1];
                             descriptiontext.text = subnauticaalterra[20];
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticaalterratitles_1922[2];
+                            titletext.text = powertitles[2];
                             descriptiontext.text = subnauticaalterra[21];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticaalterratitles_1922[3];
+                            titletext.text = powertitles[3];
                             descriptiontext.text = subnauticaalterra[22];
                         }
                     }
                     else if (level3.value == 3)
                     {
                         level4.ClearOptions();
-                        level4.AddOptions(subnauticaalterratitles_2327);
+                        level4.AddOptions(vehicletitles);
                         if (level4.value == 0)
                         {
-                            titletext.text = subnauticaalterratitles_2327[0];
+                            titletext.text = vehicletitles[0];
                             // Body index is 23 plus level4 value.
                             descriptiontext.text = subnauticaalterra[23];
                         }
                         else if (level4.value == 1)
                         {
-                            titletext.text = subnauticaalterratitles_2327[1];
+                            titletext.text = vehicletitles[1];
                             descriptiontext.text = subnauticaalterra[24];
 
                         }
                         else if (level4.value == 2)
                         {
-                            titletext.text = subnauticaalterratitles_2327[2];
+                            titletext.text = vehicletitles[2];
                             descriptiontext.text = subnauticaalterra[25];
                         }
                         else if (level4.value == 3)
                         {
-                            titletext.text = subnauticaalterratitles_2327[3];
+                            titletext.text = vehicletitles[3];
                             descriptiontext.text = subnauticaalterra[26];
                         }
                         else if (level4.value == 4)
                         {
-                            titletext.text = subnauticaalterratitles_2327[4];
+                            titletext.text = vehicletitles[4];
                             descriptiontext.text = subnauticaalterra[27];
                         }
                     }
