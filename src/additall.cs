@@ -80,10 +80,10 @@ public class additall : MonoBehaviour {
         // Looks the HUD up by tag on each call, so exactly one object tagged "mainhud" carrying a
         // sliders component must exist.
         var mainhud = GameObject.FindWithTag("mainhud").GetComponent<sliders>();
-        GameObject obj1 = Instantiate(inventory);
-        mainhud.listofpages.Add(obj1);
+        GameObject newinventory = Instantiate(inventory);
+        mainhud.listofpages.Add(newinventory);
         // Inventory pages are also tracked in their own list, which the other page kinds are not.
-        sliders.inventorys.Add(obj1);
+        sliders.inventorys.Add(newinventory);
         notificationsystem.GetComponent<Text>().text = "Inventory added.";
         sliders.pageshowers.Add(Instantiate(pageshower,parent.transform));
         sliders.pageshowersv.Add(Instantiate(pageshowerv, slidingareav));

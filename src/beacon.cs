@@ -2,12 +2,12 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// One marked location. thisint is its index in Info.beaconsfordeletion, Beaconnamelist and
+/// One marked location. thisnumber is its index in Info.beaconsfordeletion, Beaconnamelist and
 /// GPSlist, and its PlayerPrefs key suffix.
 /// </summary>
 public class beacon : MonoBehaviour
 {
-    private int thisint; // a value from the objectposition script
+    private int thisnumber; // a value from the objectposition script
     public TextMesh thistext; // the textmesh of the 3d prefabe
     public GameObject thisinput; // the input of the script
     // Use this for initialization
@@ -15,7 +15,7 @@ public class beacon : MonoBehaviour
     public Canvas canvas;
     void Start()
     {
-        thisint = gameObject.GetComponent<ObjectPosition>().beaconnumber; // the beacon number
+        thisnumber = gameObject.GetComponent<ObjectPosition>().beaconnumber; // the beacon number
         // Names are appended in creation order, so a beacon's position in Beaconnamelist matches
         // its place in beaconsfordeletion.
         Info.Beaconnamelist.Add(thistext.text); // add the text of the beacon to the list of beacon names
@@ -26,7 +26,7 @@ public class beacon : MonoBehaviour
         // beacons keep the prefab text.
         if (Info.hassetuppings == false) // if pings went down due to a crash e.g the game having been i.e turned off
         {
-            thistext.text = PlayerPrefs.GetString("beaconname" + thisint); // get the text of the beacon as the playerprefs 
+            thistext.text = PlayerPrefs.GetString("beaconname" + thisnumber); // get the text of the beacon as the playerprefs 
         }
     }
 
@@ -37,21 +37,21 @@ public class beacon : MonoBehaviour
         {
             // the beacon input name
             thisinput = GameObject.FindWithTag("beaconinput");
-            thisint = gameObject.GetComponent<ObjectPosition>().beaconnumber; // get the beacon number
+            thisnumber = gameObject.GetComponent<ObjectPosition>().beaconnumber; // get the beacon number
                                                                               // if the gameobject we have isn't on the map and beaconnumber is deleted, thenn
                                                                               // destroy beacon
-            if (gameObject.tag != "ObjectOnMap" && Info.isdestroyingbeacon == true && thisint == Info.beaconnumber)
+            if (gameObject.tag != "ObjectOnMap" && Info.isdestroyingbeacon == true && thisnumber == Info.beaconnumber)
             {
                 // destory the player prefs
-                PlayerPrefs.DeleteKey("beacon1" + thisint);
-                PlayerPrefs.DeleteKey("beacon2" + thisint);
-                PlayerPrefs.DeleteKey("beaconname" + thisint);
+                PlayerPrefs.DeleteKey("beacon1" + thisnumber);
+                PlayerPrefs.DeleteKey("beacon2" + thisnumber);
+                PlayerPrefs.DeleteKey("beaconname" + thisnumber);
                 // destroy the things in all the lists above by position
-                Info.beaconsfordeletion.RemoveAt(thisint);
-                Info.Beaconnamelist.RemoveAt(thisint);
-                Info.GPSlist.RemoveAt(thisint);
+                Info.beaconsfordeletion.RemoveAt(thisnumber);
+                Info.Beaconnamelist.RemoveAt(thisnumber);
+                Info.GPSlist.RemoveAt(thisnumber);
                 // the beacons after it move down one place now, before they save this frame
-                for (int i = thisint; i < Info.beaconsfordeletion.Count; i++)
+                for (int i = thisnumber; i < Info.beaconsfordeletion.Count; i++)
                 {
                     Info.beaconsfordeletion[i].GetComponent<ObjectPosition>().beaconnumber = i;
                 }
@@ -66,14 +66,14 @@ public class beacon : MonoBehaviour
                 return;
             }
             // The selected beacon mirrors the name input as the user types.
-            if (Info.beaconnumber == thisint && thisinput != null) // if there is an input that is not null
+            if (Info.beaconnumber == thisnumber && thisinput != null) // if there is an input that is not null
             {
                 // the textmesh = input text
                 thistext.text = thisinput.GetComponent<InputField>().text;
             }
         }
-        PlayerPrefs.SetString("beaconname" + thisint, thistext.text); // set the beacon name to playerprefs
-        Info.Beaconnamelist[thisint] = thistext.text; // set from the list to the text
+        PlayerPrefs.SetString("beaconname" + thisnumber, thistext.text); // set the beacon name to playerprefs
+        Info.Beaconnamelist[thisnumber] = thistext.text; // set from the list to the text
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ public class beacon : MonoBehaviour
     public void onclicked()
     {
         // the beaconnumber is this
-        Info.beaconnumber = thisint;
+        Info.beaconnumber = thisnumber;
         // the input text is this
         thisinput.GetComponent<InputField>().text = thistext.text;
     }

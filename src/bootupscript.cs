@@ -30,7 +30,7 @@ public class bootupscript : MonoBehaviour
     public Text codetext_vertical;
     public float spinningspeed;
     public float loadpercentage;
-    private bool x;
+    private bool hasstartedloading;
     public Text loadingtext;
     public CanvasGroup verticalcover;
     // Start is called before the first frame update
@@ -128,9 +128,9 @@ public class bootupscript : MonoBehaviour
                     credits_horizontal.blocksRaycasts = true;
                 }
             }
-            else if (timeelapsed > 5 && !x) {
+            else if (timeelapsed > 5 && !hasstartedloading) {
                 StartCoroutine(load());
-                x = true;
+                hasstartedloading = true;
             }
 
         }

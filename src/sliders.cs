@@ -55,7 +55,6 @@ public class sliders : MonoBehaviour
     public Transform slidingareav;
     public InputField handle_v;
     public InputField handle_h;
-    float x;
     void Start()
     {
         // On a reload the four scene pages are replaced by pages rebuilt from the saved "PageN"
@@ -83,38 +82,38 @@ public class sliders : MonoBehaviour
             Info.hasresetpages = true;
             for (int i = 0; i < Info.windowsopen + 1f; i++)
             {
-                string world = "Page" + i;
+                string page = "Page" + i;
                 // The stored kind is the first nine characters of the page object's name, as
                 // written in Update, so each prefab name must start with one of these exact
                 // nine-letter strings.
-                if (PlayerPrefs.GetString(world) == "inventory")
+                if (PlayerPrefs.GetString(page) == "inventory")
                 {
-                    GameObject cup = Instantiate(inventory);
-                    listofpages.Add(cup);
-                    inventorys.Add(cup);
+                    GameObject newinventory = Instantiate(inventory);
+                    listofpages.Add(newinventory);
+                    inventorys.Add(newinventory);
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
                     pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
                     
                 }
-                else if (PlayerPrefs.GetString(world) == "databanks")
+                else if (PlayerPrefs.GetString(page) == "databanks")
                 {
                     listofpages.Add(Instantiate(databank));
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
                     pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
                 }
-                else if (PlayerPrefs.GetString(world) == "pingsmaps")
+                else if (PlayerPrefs.GetString(page) == "pingsmaps")
                 {
                     listofpages.Add(Instantiate(pings));
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
                     pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
                 }
-                else if (PlayerPrefs.GetString(world) == "phototab1")
+                else if (PlayerPrefs.GetString(page) == "phototab1")
                 {
                     listofpages.Add(Instantiate(photos));
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
                     pageshowersv.Add(Instantiate(pageshowerv, slidingareav));
                 }
-                else if (PlayerPrefs.GetString(world) == "PDAconnec")
+                else if (PlayerPrefs.GetString(page) == "PDAconnec")
                 {
                     listofpages.Add(Instantiate(connect));
                     pageshowers.Add(Instantiate(pages, pagescroller.transform));
@@ -194,8 +193,8 @@ public class sliders : MonoBehaviour
                             isswiping = true;
                             // Steps one page from the current value. With windowsopen 3 and value
                             // 0.6667, 0.6667*3-1 rounds to 1, giving 1/3.
-                            float messedup = Mathf.RoundToInt(((scrolltop.value * Info.windowsopen) - 1f));
-                            scrolltop.value = messedup / Info.windowsopen;
+                            float page = Mathf.RoundToInt(((scrolltop.value * Info.windowsopen) - 1f));
+                            scrolltop.value = page / Info.windowsopen;
                         }
                     }
                 }
@@ -207,8 +206,8 @@ public class sliders : MonoBehaviour
                         {
                             Debug.Log("user is swiping to the left");
                             isswiping = true;
-                            float messedup = Mathf.RoundToInt(((scrolltop.value * Info.windowsopen) + 1f));
-                            scrolltop.value = messedup / Info.windowsopen;
+                            float page = Mathf.RoundToInt(((scrolltop.value * Info.windowsopen) + 1f));
+                            scrolltop.value = page / Info.windowsopen;
                         }
                     }
                 }
@@ -239,27 +238,27 @@ public class sliders : MonoBehaviour
 
         // Tab width shrinks slightly as pages are added. With windowsopen 3 and size 0.25 the
         // divisor is 1.02, giving a width of 1200*0.25/1.02, about 294.
-        for (int havefun = 0; havefun < Info.windowsopen + 1; havefun++)
+        for (int i = 0; i < Info.windowsopen + 1; i++)
         {
-            pageshowers[havefun].GetComponent<RectTransform>().sizeDelta = new Vector2((1200 * scrolltop.size) / (1.02f + (((Info.windowsopen - 3f) / 100f) * .65f)), 70);
-            pageshowersv[havefun].GetComponent<RectTransform>().sizeDelta = new Vector2(70, (1600 * scrolltop.size) / (1.02f + (((Info.windowsopen - 3f) / 100f) * .65f)));
-            if (havefun > 0)
+            pageshowers[i].GetComponent<RectTransform>().sizeDelta = new Vector2((1200 * scrolltop.size) / (1.02f + (((Info.windowsopen - 3f) / 100f) * .65f)), 70);
+            pageshowersv[i].GetComponent<RectTransform>().sizeDelta = new Vector2(70, (1600 * scrolltop.size) / (1.02f + (((Info.windowsopen - 3f) / 100f) * .65f)));
+            if (i > 0)
             {
                 // Each tab sits one width plus a 6 pixel gap after the previous tab.
-                pageshowers[havefun].GetComponent<RectTransform>().anchoredPosition = new Vector2(pageshowers[havefun].GetComponent<RectTransform>().sizeDelta.x + 6f + pageshowers[havefun - 1].GetComponent<RectTransform>().anchoredPosition.x, 0);
-                pageshowersv[havefun].GetComponent<RectTransform>().anchoredPosition = new Vector2(0, pageshowersv[havefun].GetComponent<RectTransform>().sizeDelta.y + 6f + pageshowersv[havefun - 1].GetComponent<RectTransform>().anchoredPosition.y);
-                pageshowers[havefun].GetComponentInChildren<Text>().text = pagenames[havefun];
+                pageshowers[i].GetComponent<RectTransform>().anchoredPosition = new Vector2(pageshowers[i].GetComponent<RectTransform>().sizeDelta.x + 6f + pageshowers[i - 1].GetComponent<RectTransform>().anchoredPosition.x, 0);
+                pageshowersv[i].GetComponent<RectTransform>().anchoredPosition = new Vector2(0, pageshowersv[i].GetComponent<RectTransform>().sizeDelta.y + 6f + pageshowersv[i - 1].GetComponent<RectTransform>().anchoredPosition.y);
+                pageshowers[i].GetComponentInChildren<Text>().text = pagenames[i];
                 // The vertical tabs are listed in reverse order, so the last page name goes in the
                 // first vertical tab.
-                pageshowersv[havefun].GetComponentInChildren<Text>().text = pagenames[pageshowersv.Count - havefun - 1];
+                pageshowersv[i].GetComponentInChildren<Text>().text = pagenames[pageshowersv.Count - i - 1];
             }
             else
             {
                 // The first tab is centred on half its width, shifted 7 pixels.
-                pageshowers[havefun].GetComponent<RectTransform>().anchoredPosition = new Vector2((pageshowers[havefun].GetComponent<RectTransform>().sizeDelta.x / 2f) - 7, 0);
-                pageshowersv[havefun].GetComponent<RectTransform>().anchoredPosition = new Vector2(0, (pageshowersv[havefun].GetComponent<RectTransform>().sizeDelta.y / 2f) - 7);
-                pageshowers[havefun].GetComponentInChildren<Text>().text = pagenames[havefun];
-                pageshowersv[havefun].GetComponentInChildren<Text>().text = pagenames[pageshowersv.Count - havefun - 1];
+                pageshowers[i].GetComponent<RectTransform>().anchoredPosition = new Vector2((pageshowers[i].GetComponent<RectTransform>().sizeDelta.x / 2f) - 7, 0);
+                pageshowersv[i].GetComponent<RectTransform>().anchoredPosition = new Vector2(0, (pageshowersv[i].GetComponent<RectTransform>().sizeDelta.y / 2f) - 7);
+                pageshowers[i].GetComponentInChildren<Text>().text = pagenames[i];
+                pageshowersv[i].GetComponentInChildren<Text>().text = pagenames[pageshowersv.Count - i - 1];
             }
         }
 
@@ -280,11 +279,11 @@ public class sliders : MonoBehaviour
 
             string currentpage;
             string page = "Page" + i;
-            string pageshower = "pagename" + i;
+            string pagenamekey = "pagename" + i;
             // Throws if a page object's name is shorter than nine characters.
             currentpage = listofpages[i].name.Substring(0, 9);
             PlayerPrefs.SetString(page, currentpage);
-            PlayerPrefs.SetString(pageshower, pagenames[i]);
+            PlayerPrefs.SetString(pagenamekey, pagenames[i]);
         }
 
 
@@ -588,9 +587,9 @@ public class sliders : MonoBehaviour
             pagenames.Add("Map");
             pagenames.Add("Databank");
             pagenames.Add("Camera");
-            GameObject cup = Instantiate(inventory);
-            listofpages.Add(cup);
-            inventorys.Add(cup);
+            GameObject newinventory = Instantiate(inventory);
+            listofpages.Add(newinventory);
+            inventorys.Add(newinventory);
             listofpages.Add(Instantiate(pings));
             listofpages.Add(Instantiate(databank));
             listofpages.Add(Instantiate(photos));

@@ -33,8 +33,8 @@ public class togglescript : MonoBehaviour
             // Keys join the two numbers with a separator, so entry 1 of inventory 12 ("toggle1_12")
             // and entry 11 of inventory 2 ("toggle11_2") keep apart.
             thistext.text = PlayerPrefs.GetString("toggle" + thisnumber + "_" + pullfromscript.thisinventorynumber);
-            int thismuch = PlayerPrefs.GetInt("toggleison" + thisnumber + "_" + pullfromscript.thisinventorynumber);
-            if (thismuch == 1)
+            int ison = PlayerPrefs.GetInt("toggleison" + thisnumber + "_" + pullfromscript.thisinventorynumber);
+            if (ison == 1)
             {
                 gameObject.GetComponent<Toggle>().isOn = true;
             }
