@@ -143,62 +143,50 @@ public class PDAconnect : NetworkDiscovery
             {
                 return;
             }
-            // get the length of broadcasted name
-            int serverNumber;
+            // get the length of the broadcast's header
+            int headerlength;
             int serverFrequency;
-            // If parsing fails, serverNumber stays 0, which the check below turns away.
-            int.TryParse(data.Substring(0, 2), out serverNumber);
-            // Keeps Substring(0, serverNumber) inside the received data, and only a server's
+            // If parsing fails, headerlength stays 0, which the check below turns away.
+            int.TryParse(data.Substring(0, 2), out headerlength);
+            // Keeps Substring(0, headerlength) inside the received data, and only a server's
             // broadcast: its four-digit frequency and a space follow the prefix, while a client's
             // message starts with the frequency itself.
-            if (serverNumber < 7 || serverNumber > data.Length || !int.TryParse(data.Substring(2, 4), out serverFrequency) || data[6] != ' ')
+            if (headerlength < 7 || headerlength > data.Length || !int.TryParse(data.Substring(2, 4), out serverFrequency) || data[6] != ' ')
             {
                 return;
             }
             // we have loaded up the game i.e the PDA
             if (Info.hasloadedup == true)
             {
-                // create boolean called r, true if we sent it ourselves
-                bool r = Network.player.ipAddress == fromAddress;
+                // true if we sent it ourselves or it is listed already
+                bool islisted = Network.player.ipAddress == fromAddress;
                 // for all the things in the serverlist
                 for (int i = 0; i < PDAchat.serverlist.Count; i++)
                 {
                     // if the broadcast data is already in the serverlist
-                    if (PDAchat.serverlist[i] == data.Substring(0, serverNumber))
+                    if (PDAchat.serverlist[i] == data.Substring(0, headerlength))
                     {
-                        r = true; 
-                        // then r is true                        
+                        islisted = true; 
                         break;
                     }
                 }
                 // Each distinct prefix-plus-header string gets one list entry and one prefab.
-                if (r == false)
+                if (islisted == false)
                 {
                     //add the the thing to the serverList
-                    PDAchat.serverlist.Add(data.Substring(0, serverNumber));
+                    PDAchat.serverlist.Add(data.Substring(0, headerlength));
                     // and instatiate the prefab
                     Instantiate(serverprefab, parent.transform);
                 }
-                else
+                // if we have already connected to the server and the frequency we are on and the
+                // broadcast's frequency are the same, meaning that we just got some more chat data, then
+                if (PDAchat.hasconnectedtoserver == true && PDAchat.serverfrequency == serverFrequency)
                 {
-                    // r is false
-                    r = false;
-                }
-                // if we have already connected to the server and the frequency we are on and FrequencyOfBroadcast
-                // is the same, meaning that we just got some more chat data, then
-                int broadcastFrequency;
-                // The frequency sits right after the two-character length prefix, so the data must
-                // hold at least six characters.
-                if (PDAchat.hasconnectedtoserver == true && data.Length >= 6 && int.TryParse(data.Substring(2, 4), out broadcastFrequency) && PDAchat.serverfrequency == broadcastFrequency)
-                {
-                    // get the length of the name
-                    int i2;
                     // The chat starts at the prefix value, not at prefix + 2. In the 16-character
                     // example it starts at index 16, so the last two padding spaces lead the chat
                     // text.
-                    int.TryParse(data.Substring(0, 2), out i2);
                     // take the chat data, and load the chat string with it
-                    PDAchat.chatstring = data.Substring(i2, data.Length - i2);
+                    PDAchat.chatstring = data.Substring(headerlength, data.Length - headerlength);
                 }
             }
         }
@@ -211,7 +199,7 @@ public class PDAconnect : NetworkDiscovery
             {
                 // Everything after the frequency is appended to the host's chat. It goes out to
                 // listeners with the next sendmessage.
-                PDAchat.chatstring = PDAchat.chatstring += data.Substring(4, data.Length - 4);
+                PDAchat.chatstring += data.Substring(4, data.Length - 4);
             }
         }
     }
