@@ -86,7 +86,7 @@ public class Info : MonoBehaviour
 
     public static List<GameObject> beaconsfordeletion = new List<GameObject>();
     /// <summary>
-    /// Beaconsfordeletion holds scene objects that are queued for destruction elsewhere.
+    /// The number the next photo takes; photoscript sets it back to 0 before it restores the photos.
     /// </summary>
     public static int loadingupnumber = 0;
 }

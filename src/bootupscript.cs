@@ -113,7 +113,7 @@ public class bootupscript : MonoBehaviour
             }
 
             // The logo spins only while the horizontal credits are hidden.
-            if (credits_horizontal.GetComponent<CanvasGroup>().alpha == 0)
+            if (credits_horizontal.alpha == 0)
             {
                 Alterraimage.transform.Rotate(Vector3.up * spinningspeed * 10);
             }
@@ -154,7 +154,6 @@ public class bootupscript : MonoBehaviour
                     Info.hasloadedup = true;
                     mainhud.enabled = true;
                     bootup.enabled = false;
-                    Info.hasloadedup = true;
                     PlayerPrefs.SetInt("hasloadedupbefore", 1);
                     // Replaces the count with the saved value on returning launches.
                     Info.windowsopen = PlayerPrefs.GetFloat("windowsopen");

@@ -175,7 +175,7 @@ public partial class databank : MonoBehaviour {
 
             // Landscape uses 50 units per text line instead of 80. For example, 12 lines give a
             // content height of 600.
-            content.GetComponent<RectTransform>().sizeDelta = new Vector2(850, descriptiontext.cachedTextGenerator.lines.Count * 50);
+            content.sizeDelta = new Vector2(850, descriptiontext.cachedTextGenerator.lines.Count * 50);
             // In landscape, offsets are anchoredPosition values relative to each dropdown's
             // anchor, not absolute screen positions. For level2 open with more than three options,
             // level3 moves to -260, which is 110 below its closed place at -150. The dropdowns

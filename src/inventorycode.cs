@@ -210,9 +210,8 @@ public class inventorycode : MonoBehaviour
             thisinventorynumber += 1;
             Info.numberofinventorys += 1;
         }
-        addstuff = addstuff.GetComponent<InputField>();
-        backpack.GetComponent<Toggle>().isOn = true;
-        apps.GetComponent<Toggle>().isOn = false;
+        backpack.isOn = true;
+        apps.isOn = false;
 
         mainhud = GameObject.FindWithTag("mainhud");
     }

@@ -89,7 +89,7 @@ public class pings : MonoBehaviour
     {
         beacontext_vertical.text = beacontext.text; // set both text the same
         distancetext_vertical.text = distancetext.text; // for distance
-        beacontextimage_vertical.GetComponent<RectTransform>().sizeDelta = beacontextimage.GetComponent<RectTransform>().sizeDelta;
+        beacontextimage_vertical.sizeDelta = beacontextimage.sizeDelta;
         // size deltas the same
         // if orientation is portrait
         if (Screen.orientation == ScreenOrientation.Portrait && Info.rotationenabled == true || Screen.orientation == ScreenOrientation.PortraitUpsideDown && Info.rotationenabled == true)

@@ -314,12 +314,12 @@ public class sliders : MonoBehaviour
 
             if (addpagesnormallyisopen)
             {
-                addhud.GetComponent<Canvas>().enabled = false;
-                addhud.GetComponent<Canvas>().enabled = true;
+                addhud.enabled = false;
+                addhud.enabled = true;
             }
             else
             {
-                addhud.GetComponent<Canvas>().enabled = false;
+                addhud.enabled = false;
             }
         }
 
@@ -337,7 +337,7 @@ public class sliders : MonoBehaviour
             addpagesifnonescreen.GetComponent<CanvasGroup>().blocksRaycasts = true;
         }
         // One step per page, so the scrollbar snaps to page positions.
-        scrolltop.GetComponent<Scrollbar>().numberOfSteps = Mathf.RoundToInt(Info.windowsopen) + 1;
+        scrolltop.numberOfSteps = Mathf.RoundToInt(Info.windowsopen) + 1;
 
         // Network bar: full on LAN or Wi-Fi, half on mobile data, empty when offline.
         if (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork)
@@ -420,7 +420,7 @@ public class sliders : MonoBehaviour
         {
             notificationsystem.text = "Inventory Deleted.";
             // Removes the inventory at its own index in inventorys, not at the page index.
-            inventorys.RemoveAt(Mathf.RoundToInt(listofpages[Mathf.RoundToInt(Info.currentwindow)].GetComponent<inventorycode>().thisinventorynumber));
+            inventorys.RemoveAt(Mathf.RoundToInt(listofpages[Info.currentwindow].GetComponent<inventorycode>().thisinventorynumber));
         }
         else if (listofpages[Info.currentwindow].name.Substring(0, 9) == "pingsmaps")
         {

@@ -44,7 +44,7 @@ public class togglescript : MonoBehaviour
             }
             if (pullfromscript.toggletextnumber == thisnumber)
             {
-                input.GetComponent<InputField>().text = thistext.text;
+                input.text = thistext.text;
             }
 
         }
@@ -57,7 +57,7 @@ public class togglescript : MonoBehaviour
         // Only the selected entry copies live text from the shared field.
         if (pullfromscript.toggletextnumber == thisnumber)
         {
-            thistext.text = input.GetComponent<InputField>().text;
+            thistext.text = input.text;
         }
 
         // Writes both keys every frame; the toggle's state is saved as 1 or 0.
@@ -82,7 +82,7 @@ public class togglescript : MonoBehaviour
     /// </summary>
     public void switchtothisone()
     {
-        input.GetComponent<InputField>().text = thistext.text;
+        input.text = thistext.text;
         pullfromscript.toggletextnumber = thisnumber;
     }
 
